@@ -1,0 +1,7 @@
+namespace DranoTorWeb.help
+{
+    public partial class ReleaseNotes
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    }
+}

@@ -1,0 +1,48 @@
+using System;
+using System.Data;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using DranoTor.BusinessLogic.Managers;
+using DranoTor.BusinessLogic;
+
+namespace DranoTorWeb.system
+{
+    public partial class Company : System.Web.UI.Page
+    {
+        private SiteConfigManager _SiteConfigManager;
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            _SiteConfigManager = new SiteConfigManager(SessionUtil.GetUserIdentity());
+
+            if (!IsPostBack)
+                Initialize();
+        }
+
+        private void Initialize()
+        {
+            TextBoxCompanyName.Text = _SiteConfigManager.GetValue(SiteConfigConstants.CompanyInfo.Name, string.Empty);
+            TextBoxCompanyContact.Text = _SiteConfigManager.GetValue(SiteConfigConstants.CompanyInfo.Contact, string.Empty);
+            TextBoxCompanyPolicy.Text = _SiteConfigManager.GetValue(SiteConfigConstants.CompanyInfo.Policy, string.Empty);
+        }
+
+        protected void ButtonSave_Click(object sender, EventArgs e)
+        {
+            if (Page.IsValid)
+            {
+                _SiteConfigManager.SetValue(SiteConfigConstants.CompanyInfo.Name, TextBoxCompanyName.Text.Trim());
+                _SiteConfigManager.SetValue(SiteConfigConstants.CompanyInfo.Contact, TextBoxCompanyContact.Text.Trim());
+                _SiteConfigManager.SetValue(SiteConfigConstants.CompanyInfo.Policy, TextBoxCompanyPolicy.Text.Trim());
+            }
+        }
+
+        protected void ButtonCancel_Click(object sender, EventArgs e)
+        {
+            Initialize();
+        }
+    }
+}
