@@ -95,5 +95,11 @@ namespace DranoTor.BusinessLogic
 			AutoDeleteReadNotesOnly,
 		}
 
+		// Values of DBMaintenance.AutoDeleteReadNotesOnly: 1 deletes old notes only once they have been read.
+		public enum NoteAutoDeleteCriterias
+		{
+			NoteHasBeenRead = 1
+		}
+
 	}
 }

@@ -29,7 +29,7 @@ namespace DranoTor.BusinessLogic.Managers
             DemandUserAccessOrRole(UserID, new RoleName[] { role });
         }
 
-        public void DemandUserAccessOrRole(int UserID, RoleName[] roles)
+        public void DemandUserAccessOrRole(int UserID, params RoleName[] roles)
         {
             if (!HasIdentity())
             {

@@ -56,7 +56,7 @@ namespace DranoTor.BusinessLogic.Managers
             return this.IsUserInRole(UserName, Role.ToString());
         }
 
-        public bool IsUserInRole(string UserName, RoleName[] RoleArray)
+        public bool IsUserInRole(string UserName, params RoleName[] RoleArray)
         {
             Logger.Information("Determining if user \"{0}\" is a member of various roles", UserName);
 

@@ -64,7 +64,7 @@ namespace DranoTor.BusinessLogic.Managers
 		{
 			Logger.Information("Updating status type \"{0}\"", type.Name);
 
-			base.GetAccessControlManager().DemandRoleMembership(Constants.RoleName.SystemAdmin);
+			base.GetAccessControlManager().DemandRoleMembership(Common.Constants.RoleName.Administrator);
 
 			_StatusTypeFact.Update(type);
 		}

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using DranoTor.Data;
 using DranoTor.DataAccess;
+using DranoTor.BusinessLogic.Utility;
 
 namespace DranoTor.BusinessLogic.Managers
 {

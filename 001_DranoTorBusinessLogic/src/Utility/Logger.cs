@@ -25,7 +25,7 @@ namespace DranoTor.BusinessLogic.Utility
             target.FileName = "${basedir}/logs/${date:format=yyyy-MM-dd}_log.txt";
             target.CreateDirs = true;
             target.KeepFileOpen = false;
-            target.Encoding = "iso-8859-2";
+            target.Encoding = System.Text.Encoding.GetEncoding("iso-8859-2");
 
             SimpleConfigurator.ConfigureForTargetLogging(target, LogLevel.FromString(_LogLevel));
         }
