@@ -731,7 +731,7 @@ namespace DranoTor.WinClient.Forms
                 /* 
                  * verify that authenticated user has permission to perform cross-user actions
                  */
-                ClientAccessControlManager.DemandUserAccessOrRole(user, new RoleName[] { RoleName.UserStatusAdmin, RoleName.Administrator });
+                ClientAccessControlManager.DemandUserAccessOrRole(user, new RoleName[] { RoleName.StatusMgt, RoleName.Administrator });
 
                 UserStatusForm statusForm = new UserStatusForm(user, changetype);
 
@@ -869,7 +869,7 @@ namespace DranoTor.WinClient.Forms
                 if (ultraTabStripControl1.Tabs != null && ultraTabStripControl1.Tabs.Count > 0)
                     activeTabKey = ultraTabStripControl1.SelectedTab.Key;
 
-                BindingList<Dept> depts = DeptDataManager.GetInstance().DeptList;
+                List<Dept> depts = DeptDataManager.GetInstance().DeptList;
 
                 deptBindingSource.DataSource = depts;
 
@@ -914,7 +914,7 @@ namespace DranoTor.WinClient.Forms
 
         private void InitUserStatusGrid()
         {          
-            ultraGridStatus.DrawFilter =new UserStatusDateDrawFilter();
+            ultraGridStatus.DrawFilter =new Reports.UserStatusHistoryDateDrawFilter();
             ultraGridStatus.DisplayLayout.Override.TipStyleCell = TipStyle.Hide;
 
             PopulateUserStatusGrid();

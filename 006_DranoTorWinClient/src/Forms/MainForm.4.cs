@@ -288,7 +288,7 @@ namespace DranoTor.WinClient.Forms
 
                 // The selected user's rights decide whether the status-change tools can be used on
                 // that user.
-                bool isAccessAdmin = us.TestDemandUserAccessOrRole(Constants.RoleName.AccessAdministrator, Constants.RoleName.Administrator);  //we want to know what security level to display for this user
+                bool isAccessAdmin = us.TestDemandUserAccessOrRole(Constants.RoleName.UserMgt, Constants.RoleName.Administrator);  //we want to know what security level to display for this user
 
                 string[] tnames = { "User Status", "Quick Status Change User" };
                 foreach (string tname in tnames)
@@ -398,7 +398,7 @@ namespace DranoTor.WinClient.Forms
 
                         string FullName = cell.Row.Cells["FullName"].Text;
 
-                        bool isUserInRole = Globals.UserIdentity.IsUserInRole(Constants.RoleName.AccessAdministrator, Constants.RoleName.Administrator);
+                        bool isUserInRole = Globals.UserIdentity.IsUserInRole(Constants.RoleName.UserMgt, Constants.RoleName.Administrator);
 
                         // The status cell text is read from the "StatusName" column even when the
                         // hovered cell is the image column.
@@ -441,7 +441,7 @@ namespace DranoTor.WinClient.Forms
 
             UserStatus us = GetSelectedUserStatus();
             if (us != null)
-                isAccessAdmin = us.TestDemandUserAccessOrRole(Constants.RoleName.AccessAdministrator, Constants.RoleName.Administrator);
+                isAccessAdmin = us.TestDemandUserAccessOrRole(Constants.RoleName.UserMgt, Constants.RoleName.Administrator);
 
             // Editing is cancelled unless the current user has rights over the selected row; this
             // includes the case where no row is visible.
@@ -807,7 +807,7 @@ namespace DranoTor.WinClient.Forms
 
                             // This demand runs before the controller is built, so a user without
                             // rights never reaches the service call.
-                            us.DemandUserAccessOrRole(Constants.RoleName.AccessAdministrator, Constants.RoleName.Administrator);
+                            us.DemandUserAccessOrRole(Constants.RoleName.UserMgt, Constants.RoleName.Administrator);
 
                             var con = new UserStatusController(us, true);
 

@@ -31,7 +31,6 @@ namespace DranoTor.WinClient.Forms
 	public partial class MainForm 
 		: System.Windows.Forms.Form
 	{
-		public delegate void UserSelectedStatus(UserStatus us);
 
         private void ultraToolbarsManager1_BeforeToolDropdown(object sender, BeforeToolDropdownEventArgs e)
         {

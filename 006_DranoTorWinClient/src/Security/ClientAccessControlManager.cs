@@ -16,7 +16,7 @@ namespace DranoTor.WinClient.Security
         /// Returns false only for DemandException. Any other exception, for example from a null
         /// status, still propagates.
         /// </summary>
-        public static bool TestDemandUserAccessOrRole(UserStatus us, RoleName[] roles)
+        public static bool TestDemandUserAccessOrRole(this UserStatus us, params RoleName[] roles)
         {
             try
             {
@@ -34,7 +34,7 @@ namespace DranoTor.WinClient.Security
         /// role grants access. Then a department supervisor passes if they share at least one
         /// department with the subject. Otherwise the demand throws.
         /// </summary>
-        public static void DemandUserAccessOrRole(UserStatus us, RoleName[] roles)
+        public static void DemandUserAccessOrRole(this UserStatus us, params RoleName[] roles)
         {
             // No identity!
             if (!HasIdentity())
@@ -52,7 +52,7 @@ namespace DranoTor.WinClient.Security
             // Supervisor management check, only if the caller has supervisor role
 
             if (IsUserInRole(Globals.UserIdentity, 
-                new RoleName[] { RoleName.DeptSupervisor }))
+                new RoleName[] { RoleName.Manager }))
             {
                 // Supervisor access check, check for same department
                 foreach (int i in us.Depts)
@@ -71,7 +71,7 @@ namespace DranoTor.WinClient.Security
         /// RoleName.DeptSupervisor matches a role named "DeptSupervisor". An empty role list always
         /// returns false.
         /// </summary>
-        public static bool IsUserInRole(UserIdentity ui, RoleName[] roles)
+        public static bool IsUserInRole(this UserIdentity ui, params RoleName[] roles)
         {
             // No roles, there are no roles to check
             if (ui.UserRoles.Length == 0)

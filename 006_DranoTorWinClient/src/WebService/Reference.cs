@@ -9,8 +9,8 @@ namespace DranoTor.WinClient.WebService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.1433")]
     [System.SerializableAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.presenceboard.example/")]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.presenceboard.example/", IsNullable=false)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://dranotor.example/")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://dranotor.example/", IsNullable=false)]
     public partial class AuthHeader : System.Web.Services.Protocols.SoapHeader {
         
         private UserIdentity userIdentityField;
@@ -63,7 +63,7 @@ namespace DranoTor.WinClient.WebService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.1433")]
     [System.SerializableAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.presenceboard.example/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://dranotor.example/")]
     public partial class UserIdentity {
         
         private Role[] userRolesField;
@@ -104,7 +104,7 @@ namespace DranoTor.WinClient.WebService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.1433")]
     [System.SerializableAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.presenceboard.example/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://dranotor.example/")]
     public partial class Role {
         
         private int roleIDField;
@@ -145,7 +145,7 @@ namespace DranoTor.WinClient.WebService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.1433")]
     [System.SerializableAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.presenceboard.example/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://dranotor.example/")]
     public partial class SiteConfig {
         
         private int siteConfigIDField;
@@ -186,7 +186,7 @@ namespace DranoTor.WinClient.WebService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.1433")]
     [System.SerializableAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.presenceboard.example/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://dranotor.example/")]
     public partial class Note {
         
         private int noteIDField;
@@ -348,7 +348,7 @@ namespace DranoTor.WinClient.WebService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.1433")]
     [System.SerializableAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.presenceboard.example/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://dranotor.example/")]
     public partial class StatusWatch {
         
         private int statusWatchIDField;
@@ -433,7 +433,7 @@ namespace DranoTor.WinClient.WebService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.1433")]
     [System.SerializableAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.presenceboard.example/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://dranotor.example/")]
     public partial class Status {
         
         private int statusIDField;
@@ -585,7 +585,7 @@ namespace DranoTor.WinClient.WebService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.1433")]
     [System.SerializableAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.presenceboard.example/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://dranotor.example/")]
     public partial class StatusType {
         
         private int statusTypeIDField;
@@ -637,7 +637,7 @@ namespace DranoTor.WinClient.WebService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.1433")]
     [System.SerializableAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.presenceboard.example/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://dranotor.example/")]
     public partial class PhoneType {
         
         private int phoneTypeIDField;
@@ -733,7 +733,7 @@ namespace DranoTor.WinClient.WebService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.1433")]
     [System.SerializableAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.presenceboard.example/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://dranotor.example/")]
     public partial class AddressType {
         
         private int addressTypeIDField;
@@ -829,7 +829,7 @@ namespace DranoTor.WinClient.WebService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.1433")]
     [System.SerializableAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.presenceboard.example/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://dranotor.example/")]
     public partial class Comment {
         
         private int commentIDField;
@@ -925,7 +925,7 @@ namespace DranoTor.WinClient.WebService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.1433")]
     [System.SerializableAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.presenceboard.example/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://dranotor.example/")]
     public partial class UserStatusHistory {
         
         private int userStatusHistoryIDField;

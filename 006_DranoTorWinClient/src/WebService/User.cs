@@ -7,7 +7,7 @@ namespace DranoTor.WinClient.WebService {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.dranotor.com/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://dranotor.example/")]
     public class User {
         
         private int userIDField;

@@ -91,7 +91,7 @@ namespace DranoTor.WinClient.Forms.Reports
                     var localUs = us;
                     // Only users who pass this access check are offered, so the combo can end up
                     // empty.
-                    bool authorized = ClientAccessControlManager.TestDemandUserAccessOrRole(localUs, RoleName.User, RoleName.Editor, RoleName.Admin);
+                    bool authorized = ClientAccessControlManager.TestDemandUserAccessOrRole(localUs, RoleName.ReportViewer, RoleName.UserMgt, RoleName.Administrator);
 
                     if (authorized)
                     {

@@ -15,6 +15,7 @@ using DranoTor.WinClient.WebService;
 using DranoTor.WinClient.Utility;
 using DranoTor.Common;
 using DranoTor.WinClient.Security;
+using Constants = DranoTor.Common.Constants;
 
 namespace DranoTor.WinClient.Forms.Reports
 {
@@ -144,7 +145,7 @@ namespace DranoTor.WinClient.Forms.Reports
                     // A user is listed only if TestDemandUserAccessOrRole passes for that user
                     // with these three role names.
                     if (ClientAccessControlManager.TestDemandUserAccessOrRole(
-                        us, Constants.RoleName.AccessLevelAdmin, Constants.RoleName.Admin, Constants.RoleName.SystemAdmin))
+                        us, Constants.RoleName.UserMgt, Constants.RoleName.Administrator, Constants.RoleName.Administrator))
                     {
                         var item = new ValueListItem();
                         item.DisplayText = us.FullName;
