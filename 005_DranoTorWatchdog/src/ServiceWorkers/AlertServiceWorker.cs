@@ -42,7 +42,7 @@ namespace DranoTor.Watchdog.ServiceWorkers
 			// Only the value 1 enables sending. The default of 0, or any other value, disables it.
 			bool sendEmails = _SiteConfigManager.GetValue(
 									SiteConfigConstants.AlertConfig
-										.EnableEmailNotification, 0) == 1;
+										.EnableDailySummaryEmails, 0) == 1;
 
 			// don't send emails, just return
 			if (!sendEmails)
@@ -63,7 +63,7 @@ namespace DranoTor.Watchdog.ServiceWorkers
 			
 			string destAddress = _SiteConfigManager.GetValue(
 											SiteConfigConstants.AlertConfig
-												.NotificationEmailAddress, string.Empty);
+												.DailySummaryEmailAddress, string.Empty);
 			if (string.IsNullOrEmpty(destAddress))
 			{
 				Logger.Warning(
@@ -87,7 +87,7 @@ namespace DranoTor.Watchdog.ServiceWorkers
 			{
 				string originName =
 					_SiteConfigManager.GetValue(SiteConfigConstants.EmailConfig
-						.OriginEmailName, string.Empty);
+						.SMTPFromName, string.Empty);
 
 				EmailMessage e = _EmailMsgManager.New();
 				e.SentDateTime = DateTime.Now;
@@ -96,7 +96,7 @@ namespace DranoTor.Watchdog.ServiceWorkers
 				// Falls back to the default return address when no origin address is configured.
 				e.OriginEmailAddr = _SiteConfigManager.GetValue(
 									SiteConfigConstants.EmailConfig
-										.OriginEmailAddress, _EmailMsgManager.GetDefaultReturnAddress());
+										.SMTPFromAddress, _EmailMsgManager.GetDefaultReturnAddress());
 				if (!string.IsNullOrEmpty(originName))
 				{
 					e.OriginName = originName;

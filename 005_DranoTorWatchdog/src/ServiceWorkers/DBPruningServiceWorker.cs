@@ -2,7 +2,7 @@ using System;
 using DranoTor.BusinessLogic;
 using DranoTor.BusinessLogic.Managers;
 using DranoTor.BusinessLogic.Utility;
-using DranoTor.BusinessLogic.SiteConfigConstants;
+using static DranoTor.BusinessLogic.SiteConfigConstants;
 
 namespace DranoTor.Watchdog.ServiceWorkers
 {
@@ -44,7 +44,7 @@ namespace DranoTor.Watchdog.ServiceWorkers
         private void PruneUserStatusHistoryRecords()
         {
             // A value of zero or less turns history pruning off. The default is 90 days.
-            int historyDaysMax = _SiteConfigManager.GetValue(DBMaintenance.UserHistoryDaysMax, 90);
+            int historyDaysMax = _SiteConfigManager.GetValue(DBMaintenance.PruneStatusHistoryAfterDays, 90);
 
             if (historyDaysMax > 0)
             {
@@ -68,7 +68,7 @@ namespace DranoTor.Watchdog.ServiceWorkers
         private void PruneDeletedNoteRecords()
         {
             // A value of zero or less turns this off. The default keeps deleted notes for 30 days.
-            int deletedNoteDaysMax = _SiteConfigManager.GetValue(DBMaintenance.UserDeletedNoteDaysMax, 30);
+            int deletedNoteDaysMax = _SiteConfigManager.GetValue(DBMaintenance.PruneDeletedNotesAfterDays, 30);
             if (deletedNoteDaysMax > 0)
             {
                 // Deleted note pruning is enabled, do the work
@@ -93,9 +93,9 @@ namespace DranoTor.Watchdog.ServiceWorkers
         private void AutoDeleteOldNotes()
         {
             // The default of 0 leaves auto-deletion off unless it is configured.
-            int autoDeleteAgeDays = _SiteConfigManager.GetValue(DBMaintenance.NoteAutoDeleteAgeDays, 0);
+            int autoDeleteAgeDays = _SiteConfigManager.GetValue(DBMaintenance.AutoDeleteOldNotesAfterDays, 0);
             // By default, only notes that have been read qualify.
-            int autoDeleteNoteDeleteCriteria = _SiteConfigManager.GetValue(DBMaintenance.NoteAutoDeleteNoteReadDateCriteria, (int)NoteAutoDeleteCriterias.NoteHasBeenRead);
+            int autoDeleteNoteDeleteCriteria = _SiteConfigManager.GetValue(DBMaintenance.AutoDeleteReadNotesOnly, (int)NoteAutoDeleteCriterias.NoteHasBeenRead);
 
             if (autoDeleteAgeDays > 0)
             {

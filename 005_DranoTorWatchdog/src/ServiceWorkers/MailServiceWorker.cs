@@ -4,7 +4,7 @@ using System.Net;
 using System.Net.Mail;
 using DranoTor.BusinessLogic.Managers;
 using DranoTor.BusinessLogic.Utility;
-using DranoTor.BusinessLogic.SiteConfigConstants;
+using static DranoTor.BusinessLogic.SiteConfigConstants;
 using DranoTor.Data;
 using DranoTor.Watchdog.Properties;
 
@@ -88,8 +88,8 @@ namespace DranoTor.Watchdog.ServiceWorkers
                 mailMsg.Body = msg.MessageBody;
                 mailMsg.Subject = msg.Subject;
                 // The sender address and name come from site configuration, not from the message.
-                mailMsg.From = new MailAddress(_SiteConfigManager.GetValue(EmailConfig.SiteAdminEmail, string.Empty),
-                                              _SiteConfigManager.GetValue(EmailConfig.SiteAdminName, string.Empty));
+                mailMsg.From = new MailAddress(_SiteConfigManager.GetValue(EmailConfig.SMTPFromAddress, string.Empty),
+                                              _SiteConfigManager.GetValue(EmailConfig.SMTPFromName, string.Empty));
 
                 // Configure outbound delivery method and SMTP server settings for transmitting the message
                 var mailClient = new SmtpClient
@@ -101,7 +101,7 @@ namespace DranoTor.Watchdog.ServiceWorkers
                                      };
 
                 // Must we authenticate to the SMTP server in order to deliver emails?
-                string smtpUser = _SiteConfigManager.GetValue(EmailConfig.SMTPUserName, string.Empty);
+                string smtpUser = _SiteConfigManager.GetValue(EmailConfig.SMTPUser, string.Empty);
                 string smtpPass = _SiteConfigManager.GetValue(EmailConfig.SMTPPassword, string.Empty);
                 // Credentials are set only when a user name is configured. Otherwise the client
                 // connects without authenticating.
