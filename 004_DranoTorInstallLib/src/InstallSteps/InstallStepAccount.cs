@@ -78,7 +78,7 @@ namespace DranoTor.InstallLib.InstallSteps
                 if (!string.IsNullOrEmpty(InterviewData.AccountUserName)
                     && !string.IsNullOrEmpty(InterviewData.AccountLogOnTo))
                 {
-                    DranoTor.Common.Utility.SecurityHelper.DeleteWindowsAccount(InterviewData.AccountUserName, InterviewData.AccountLogOnTo);
+                    DranoTor.InstallLib.SecurityHelper.DeleteWindowsAccount(InterviewData.AccountUserName, InterviewData.AccountLogOnTo);
                 }
             }
         }
