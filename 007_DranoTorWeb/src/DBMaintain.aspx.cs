@@ -23,26 +23,26 @@ public partial class system_DBMaintain : System.Web.UI.Page
         if (this.Page.IsValid)
         {
             _SiteConfigManager.SetValue
-                (SiteConfigConstants.DBMaintenance.DaysKeepStatusHistoryPriorToPurging, TextBoxPruneStatusHistoryAfterDays.Text.Trim());
+                (SiteConfigConstants.DBMaintenance.PruneStatusHistoryAfterDays, TextBoxPruneStatusHistoryAfterDays.Text.Trim());
             _SiteConfigManager.SetValue
-               (SiteConfigConstants.DBMaintenance.DaysKeepDeletedNotesPriorToPurging, TextBoxPruneDeletedNotesAfterDays.Text.Trim());
+               (SiteConfigConstants.DBMaintenance.PruneDeletedNotesAfterDays, TextBoxPruneDeletedNotesAfterDays.Text.Trim());
             _SiteConfigManager.SetValue
-               (SiteConfigConstants.DBMaintenance.DaysKeepOldNotesBeforeAutoDeletion, TextBoxAutoDeleteOldNotesAfterDays.Text.Trim());
+               (SiteConfigConstants.DBMaintenance.AutoDeleteOldNotesAfterDays, TextBoxAutoDeleteOldNotesAfterDays.Text.Trim());
             _SiteConfigManager.SetValue
-               (SiteConfigConstants.DBMaintenance.EnableAutoDeletionForReadOnlyNotes, (CheckBoxAutoDeleteReadOnly.Checked) ? 1 : 0);
+               (SiteConfigConstants.DBMaintenance.AutoDeleteReadNotesOnly, (CheckBoxAutoDeleteReadOnly.Checked) ? 1 : 0);
         }
     }
 
     private void Initialize()
     {
         TextBoxPruneStatusHistoryAfterDays.Text = _SiteConfigManager.GetValue
-            (SiteConfigConstants.DBMaintenance.DaysKeepStatusHistoryPriorToPurging, 90.ToString());
+            (SiteConfigConstants.DBMaintenance.PruneStatusHistoryAfterDays, 90.ToString());
         TextBoxPruneDeletedNotesAfterDays.Text = _SiteConfigManager.GetValue
-            (SiteConfigConstants.DBMaintenance.DaysKeepDeletedNotesPriorToPurging, 30.ToString());
+            (SiteConfigConstants.DBMaintenance.PruneDeletedNotesAfterDays, 30.ToString());
         TextBoxAutoDeleteOldNotesAfterDays.Text = _SiteConfigManager.GetValue
-            (SiteConfigConstants.DBMaintenance.DaysKeepOldNotesBeforeAutoDeletion, 0.ToString());
+            (SiteConfigConstants.DBMaintenance.AutoDeleteOldNotesAfterDays, 0.ToString());
         CheckBoxAutoDeleteReadOnly.Checked = (_SiteConfigManager.GetValue
-            (SiteConfigConstants.DBMaintenance.EnableAutoDeletionForReadOnlyNotes, 1)) == 1;
+            (SiteConfigConstants.DBMaintenance.AutoDeleteReadNotesOnly, 1)) == 1;
     }
 
     protected void ButtonCancel_Click(object sender, EventArgs e)

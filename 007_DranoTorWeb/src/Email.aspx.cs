@@ -69,8 +69,8 @@ public class config_Email : System.Web.UI.Page
         TextBoxFromName.Text = _SiteConfigManager.GetValue(SiteConfigConstants.EmailConfig.SMTPFromName, "");
 
         // Defaults: delete after sending on (1), delete after permanent failure off (0).
-        CheckBoxDeleteEmailsUponSend.Checked = (_SiteConfigManager.GetValue(SiteConfigConstants.EmailConfig.DeleteEmailUponSend, 1) == 1);
-        CheckBoxDeleteFailedPermanent.Checked = (_SiteConfigManager.GetValue(SiteConfigConstants.EmailConfig.DeleteEmailUponPermanentFailure, 0) == 1);
+        CheckBoxDeleteEmailsUponSend.Checked = (_SiteConfigManager.GetValue(SiteConfigConstants.EmailConfig.DeleteSuccessfullySentEmails, 1) == 1);
+        CheckBoxDeleteFailedPermanent.Checked = (_SiteConfigManager.GetValue(SiteConfigConstants.EmailConfig.DeletePermanentlyFailedEmails, 0) == 1);
     }
 
     protected void ButtonSave_Click(object sender, EventArgs e)
@@ -89,8 +89,8 @@ public class config_Email : System.Web.UI.Page
             _SiteConfigManager.SetValue(SiteConfigConstants.EmailConfig.SMTPFromName, TextBoxFromName.Text.Trim());
 
             // Stored as 1 or 0, matching the == 1 test in Initialize.
-            _SiteConfigManager.SetValue(SiteConfigConstants.EmailConfig.DeleteEmailUponSend, this.CheckBoxDeleteEmailsUponSend.Checked ? 1 : 0);
-            _SiteConfigManager.SetValue(SiteConfigConstants.EmailConfig.DeleteEmailUponPermanentFailure, this.CheckBoxDeleteFailedPermanent.Checked ? 1 : 0);
+            _SiteConfigManager.SetValue(SiteConfigConstants.EmailConfig.DeleteSuccessfullySentEmails, this.CheckBoxDeleteEmailsUponSend.Checked ? 1 : 0);
+            _SiteConfigManager.SetValue(SiteConfigConstants.EmailConfig.DeletePermanentlyFailedEmails, this.CheckBoxDeleteFailedPermanent.Checked ? 1 : 0);
         }
         // Cleared even after failed validation, so each password change needs the box ticked
         // again.

@@ -64,9 +64,9 @@ public class config_General : System.Web.UI.Page
     {
         // Defaults when unset: update checks on ("1"), login user selection on ("1") and a 512 KB
         // image limit.
-        DropDownListCheckForUpdates.SelectedValue = _SiteConfigManager.GetValue(SiteConfigConstants.GeneralConfig.UpdateCheckingEnabled, 1.ToString());
-        DropDownListAllowLoginUserSelection.SelectedValue = _SiteConfigManager.GetValue(SiteConfigConstants.GeneralConfig.LoginUserSelectionEnabled, 1.ToString());
-        TextBoxMaxUserImgSize.Text = _SiteConfigManager.GetValue(SiteConfigConstants.GeneralConfig.MaxUserImageSize, 512.ToString());
+        DropDownListCheckForUpdates.SelectedValue = _SiteConfigManager.GetValue(SiteConfigConstants.GeneralConfig.AutoCheckForUpdates, 1.ToString());
+        DropDownListAllowLoginUserSelection.SelectedValue = _SiteConfigManager.GetValue(SiteConfigConstants.GeneralConfig.AllowClientLoginUserSelection, 1.ToString());
+        TextBoxMaxUserImgSize.Text = _SiteConfigManager.GetValue(SiteConfigConstants.GeneralConfig.MaxUserImgFileSizeKb, 512.ToString());
 
         TextBoxDBConnString.Text = WinRegistry.GetString("Database", "ConnString", ""); 
     }
@@ -75,9 +75,9 @@ public class config_General : System.Web.UI.Page
     {
         if (this.Page.IsValid)
         {
-            _SiteConfigManager.SetValue(SiteConfigConstants.GeneralConfig.UpdateCheckingEnabled, DropDownListCheckForUpdates.SelectedValue);
-            _SiteConfigManager.SetValue(SiteConfigConstants.GeneralConfig.LoginUserSelectionEnabled, DropDownListAllowLoginUserSelection.SelectedValue);
-            _SiteConfigManager.SetValue(SiteConfigConstants.GeneralConfig.MaxUserImageSize, TextBoxMaxUserImgSize.Text.Trim());
+            _SiteConfigManager.SetValue(SiteConfigConstants.GeneralConfig.AutoCheckForUpdates, DropDownListCheckForUpdates.SelectedValue);
+            _SiteConfigManager.SetValue(SiteConfigConstants.GeneralConfig.AllowClientLoginUserSelection, DropDownListAllowLoginUserSelection.SelectedValue);
+            _SiteConfigManager.SetValue(SiteConfigConstants.GeneralConfig.MaxUserImgFileSizeKb, TextBoxMaxUserImgSize.Text.Trim());
 
             // The comparison ignores case and surrounding spaces, so a change in letter case alone
             // does not save or log anyone out.

@@ -13,6 +13,9 @@ using DranoTor.Common;
 
 public partial class status_StatusEditor : System.Web.UI.Page
 {
+  protected TextBox TextBoxStatusName;
+  protected DropDownList DropDownListStatusType;
+  protected GridView GridViewStatusImages;
   // Constants
   private const string _BaseImgDir = "~/statusimages/";
 

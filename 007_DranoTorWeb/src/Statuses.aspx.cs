@@ -12,6 +12,7 @@ using DranoTor.Common;
 
 public partial class status_Statuses : System.Web.UI.Page
 {
+  protected GridView GridViewStatuses;
   private const string _BaseImgDir = "~/statusimages/";
 
   private StatusManager _StatusManager;

@@ -67,7 +67,7 @@ public partial class UserLogin : System.Web.UI.Page
             UserIdentity userIdentity = AuthManager.AuthUser(UserName, passwordHash, true);
             RoleManager rm = new RoleManager(null);
             if (!rm.IsUserInRole(userIdentity.User.UserName,
-                DranoTor.Common.Constants.RoleName.Admin, DranoTor.Common.Constants.RoleName.StatusAdmin))
+                DranoTor.Common.Constants.RoleName.Administrator, DranoTor.Common.Constants.RoleName.StatusMgt))
             {
                 rm.ThrowRoleException(userIdentity.User.UserName);
             }

@@ -60,11 +60,11 @@ namespace DranoTorWeb.system
             InitEmailConfigNote();
 
             // Only a stored 1 turns summaries on; a missing value counts as 0, off.
-            RadioButtonAlertSummaryEmailsOn.Checked = (_SiteConfigManager.GetValue(SiteConfigConstants.AlertConfig.AlertEmailEnabled, 0) == 1);
+            RadioButtonAlertSummaryEmailsOn.Checked = (_SiteConfigManager.GetValue(SiteConfigConstants.AlertConfig.EnableDailySummaryEmails, 0) == 1);
             RadioButtonAlertSummaryEmailsOff.Checked = !RadioButtonAlertSummaryEmailsOn.Checked;  
-            TextBoxAlertSummaryEmailAddress.Text = _SiteConfigManager.GetValue(SiteConfigConstants.AlertConfig.AlertEmailAddress, string.Empty);
+            TextBoxAlertSummaryEmailAddress.Text = _SiteConfigManager.GetValue(SiteConfigConstants.AlertConfig.DailySummaryEmailAddress, string.Empty);
             // Default maximum count is 50 when nothing is stored.
-            TextBoxAlertMaxCount.Text = _SiteConfigManager.GetValue(SiteConfigConstants.AlertConfig.AlertMaxCount, 50.ToString());
+            TextBoxAlertMaxCount.Text = _SiteConfigManager.GetValue(SiteConfigConstants.AlertConfig.MaxAlertCount, 50.ToString());
         }
 
         private void InitEmailConfigNote()
@@ -100,10 +100,10 @@ namespace DranoTorWeb.system
             if (this.Page.IsValid)
             {
                 // Stored as 1 or 0, matching the == 1 test when the page loads.
-                _SiteConfigManager.SetValue(SiteConfigConstants.AlertConfig.AlertEmailEnabled, RadioButtonAlertSummaryEmailsOn.Checked ? 1 : 0);
-                _SiteConfigManager.SetValue(SiteConfigConstants.AlertConfig.AlertEmailAddress, TextBoxAlertSummaryEmailAddress.Text);
+                _SiteConfigManager.SetValue(SiteConfigConstants.AlertConfig.EnableDailySummaryEmails, RadioButtonAlertSummaryEmailsOn.Checked ? 1 : 0);
+                _SiteConfigManager.SetValue(SiteConfigConstants.AlertConfig.DailySummaryEmailAddress, TextBoxAlertSummaryEmailAddress.Text);
                 // Saved untrimmed, though the validator checks the trimmed text.
-                _SiteConfigManager.SetValue(SiteConfigConstants.AlertConfig.AlertMaxCount, TextBoxAlertMaxCount.Text);
+                _SiteConfigManager.SetValue(SiteConfigConstants.AlertConfig.MaxAlertCount, TextBoxAlertMaxCount.Text);
             }
         }
         /// <summary>

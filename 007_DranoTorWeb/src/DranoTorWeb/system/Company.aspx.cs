@@ -25,18 +25,18 @@ namespace DranoTorWeb.system
 
         private void Initialize()
         {
-            TextBoxCompanyName.Text = _SiteConfigManager.GetValue(SiteConfigConstants.CompanyInfo.Name, string.Empty);
-            TextBoxCompanyContact.Text = _SiteConfigManager.GetValue(SiteConfigConstants.CompanyInfo.Contact, string.Empty);
-            TextBoxCompanyPolicy.Text = _SiteConfigManager.GetValue(SiteConfigConstants.CompanyInfo.Policy, string.Empty);
+            TextBoxCompanyName.Text = _SiteConfigManager.GetValue(SiteConfigConstants.CompanyInfo.CompanyName, string.Empty);
+            TextBoxCompanyContact.Text = _SiteConfigManager.GetValue(SiteConfigConstants.CompanyInfo.CompanyContactInfo, string.Empty);
+            TextBoxCompanyPolicy.Text = _SiteConfigManager.GetValue(SiteConfigConstants.CompanyInfo.CompanyPolicyInfo, string.Empty);
         }
 
         protected void ButtonSave_Click(object sender, EventArgs e)
         {
             if (Page.IsValid)
             {
-                _SiteConfigManager.SetValue(SiteConfigConstants.CompanyInfo.Name, TextBoxCompanyName.Text.Trim());
-                _SiteConfigManager.SetValue(SiteConfigConstants.CompanyInfo.Contact, TextBoxCompanyContact.Text.Trim());
-                _SiteConfigManager.SetValue(SiteConfigConstants.CompanyInfo.Policy, TextBoxCompanyPolicy.Text.Trim());
+                _SiteConfigManager.SetValue(SiteConfigConstants.CompanyInfo.CompanyName, TextBoxCompanyName.Text.Trim());
+                _SiteConfigManager.SetValue(SiteConfigConstants.CompanyInfo.CompanyContactInfo, TextBoxCompanyContact.Text.Trim());
+                _SiteConfigManager.SetValue(SiteConfigConstants.CompanyInfo.CompanyPolicyInfo, TextBoxCompanyPolicy.Text.Trim());
             }
         }
 
