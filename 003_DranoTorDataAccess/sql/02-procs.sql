@@ -723,8 +723,7 @@ BEGIN
 	SELECT h.*, s.Name AS StatusName, t.Name AS StatusTypeName,
 		CONCAT_WS(', ', c.LastName, c.FirstName) AS ChangedBy,
 		CONCAT_WS(', ', su.LastName, su.FirstName) AS Name
-	FROM (SELECT x.*, (SELECT MIN(n.Created) FROM UserStatusHistory n
-			WHERE n.UserID = x.UserID AND n.Created > x.Created) AS ChangeEnd
+	FROM (SELECT x.*, LEAD(x.Created) OVER (ORDER BY x.Created, x.UserStatusHistoryID) AS ChangeEnd
 		FROM UserStatusHistory x WHERE x.UserID = UserID) h
 	LEFT JOIN Status s ON s.StatusID = h.StatusID
 	LEFT JOIN StatusType t ON t.StatusTypeID = s.StatusTypeID
