@@ -1,1 +1,1 @@
-<%@ WebService Language="C#" Class="UpdateService.Stub.WatchdogUpdateService, UpdateService.Stub" %>
+<%@ WebService Language="C#" Class="UpdateService.Stub.UpdateService, UpdateService.Stub" %>
