@@ -54,8 +54,6 @@ INSERT INTO SiteConfig (Name, Value) VALUES
 	('MaxRetry', '5'),
 	('DeleteSuccessfullySentEmails', '1'),
 	('DeletePermanentlyFailedEmails', '0'),
-	('SiteAdminEmail', 'dranotor@localhost'),
-	('SiteAdminName', 'DranoTor Administrator'),
 	('PruneStatusHistoryAfterDays', '90'),
 	('PruneDeletedNotesAfterDays', '30'),
 	('AutoDeleteOldNotesAfterDays', '0'),
