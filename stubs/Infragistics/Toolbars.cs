@@ -769,6 +769,12 @@ namespace Infragistics.Win.UltraWinToolbars
                 if (instance.InstanceProps.IsFirstInGroup && items.Count > 0)
                     items.Add(new ToolStripSeparator());
                 ToolStripItem item = MakeItem(instance, onToolbar);
+                if (item is ToolStripControlHost)
+                {
+                    // Combo and control tools show their caption in front of them.
+                    string caption = instance.InstanceProps.Caption ?? instance.SharedProps.Caption;
+                    if (!string.IsNullOrEmpty(caption)) items.Add(new ToolStripLabel(caption));
+                }
                 if (item != null)
                 {
                     items.Add(item);
