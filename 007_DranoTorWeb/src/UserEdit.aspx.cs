@@ -706,7 +706,7 @@ public class UserEdit : System.Web.UI.Page
 
         // set which view we just came from so ptu back there
         // ex. UserEdit.aspx?UserID=<id>&ActiveView=Depts
-        Page.Server.Transfer(string.Format("UserEdit.aspx?UserID={0}&ActiveView={1}", _UserID, "PhoneNums"));
+        Response.Redirect(string.Format("UserEdit.aspx?UserID={0}&ActiveView={1}", _UserID, "PhoneNums"));
     }
 
     /// <summary>
@@ -755,7 +755,7 @@ public class UserEdit : System.Web.UI.Page
 
         // set which view we just came from so ptu back there
         // ex. UserEdit.aspx?UserID=<id>&ActiveView=Depts
-        Page.Server.Transfer(string.Format("UserEdit.aspx?UserID={0}&ActiveView={1}", _UserID, "Addresses"));
+        Response.Redirect(string.Format("UserEdit.aspx?UserID={0}&ActiveView={1}", _UserID, "Addresses"));
     }
 
     /// <summary>
@@ -818,7 +818,7 @@ public class UserEdit : System.Web.UI.Page
             }
 
             // perform a transfer to clear out form populated fields
-            Page.Server.Transfer("UserEdit.aspx?UserID=" + user.UserID);
+            Response.Redirect("UserEdit.aspx?UserID=" + user.UserID);
         }
 
         // reset check box value

@@ -247,6 +247,7 @@ public partial class Users : System.Web.UI.Page
     protected void GridViewUsers_DataBound(object sender, EventArgs e)
     {
         GridViewRow footerRow = GridViewUsers.FooterRow;
+        if (footerRow == null) return; // no rows: the grid shows its empty text and no footer
 
         // Remove lower cells...
         footerRow.Cells[0].ColumnSpan = footerRow.Cells.Count;

@@ -53,6 +53,7 @@ namespace DranoTorWeb.controls
             hour = _DateTimeValue.TimeOfDay.Hours;
             minute = _DateTimeValue.TimeOfDay.Minutes;
             isAM = true;
+            if (hour == 0) hour = 12; // 12:xx AM: the list has no hour 0
 
             if (hour >= 12)
             {

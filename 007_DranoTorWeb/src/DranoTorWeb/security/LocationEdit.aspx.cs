@@ -98,6 +98,9 @@ namespace DranoTorWeb.security
         }
         protected void CustomValidatorUniqueName_ServerValidate(object source, ServerValidateEventArgs args)
         {
+            // Another location with the same name (not this one) makes the name not unique.
+            args.IsValid = !_LocationManager.GetLocations().Exists(l => l.LocationID != _LocationID
+                && string.Equals(l.Name, args.Value.Trim(), StringComparison.OrdinalIgnoreCase));
         }
         protected void ButtonSave_Click(object sender, EventArgs e)
         {
