@@ -78,9 +78,9 @@ public partial class Depts : System.Web.UI.Page
         {
             DataRowView drv = (DataRowView) e.Row.DataItem;
             LinkButton Delete = (LinkButton) e.Row.FindControl("LinkButton1");
-            // The row's DeptID travels in CommandArgument so that RowCommand knows which
-            // department to delete.
-            Delete.CommandArgument = drv.Row["DeptID"].ToString();
+            // The row's index travels in CommandArgument (Mono's GridView takes it as the row to
+            // delete); RowCommand reads the DeptID from DataKeys.
+            Delete.CommandArgument = e.Row.RowIndex.ToString();
         }
     }
 
@@ -90,7 +90,7 @@ public partial class Depts : System.Web.UI.Page
         // CommandName property to determine which button was clicked. 
         if(e.CommandName=="Delete") 
         { 
-            int DeptID = Int32.Parse(e.CommandArgument.ToString());
+            int DeptID = (int)GridViewDepts.DataKeys[Int32.Parse(e.CommandArgument.ToString())].Value;
             // Negative IDs are skipped, and -1 is what the new-department link passes.
             if(DeptID>=0)
             {

@@ -53,7 +53,6 @@ namespace DranoTorWeb.controls
             hour = _DateTimeValue.TimeOfDay.Hours;
             minute = _DateTimeValue.TimeOfDay.Minutes;
             isAM = true;
-            if (hour == 0) hour = 12; // 12:xx AM: the list has no hour 0
 
             if (hour >= 12)
             {
@@ -61,6 +60,7 @@ namespace DranoTorWeb.controls
                     hour -= 12;
                 isAM = false;
             }
+            if (hour == 0) hour = 12; // 12:xx AM: the list has no hour 0
 
             DropDownListHour.Text = hour.ToString();
             DropDownListMinute.Text = minute.ToString();

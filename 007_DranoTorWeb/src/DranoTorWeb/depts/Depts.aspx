@@ -4,7 +4,7 @@
     <asp:Panel ID="PanelIntro" runat="server">
         <asp:Label ID="LabelIntro" runat="server" Text="Choose a department to edit it and its members, or create a new one." />
     </asp:Panel>
-    <asp:GridView ID="GridViewDepts" runat="server" AutoGenerateColumns="false" AllowSorting="true" AllowPaging="true" PageSize="20"
+    <asp:GridView ID="GridViewDepts" runat="server" DataKeyNames="DeptID" AutoGenerateColumns="false" AllowSorting="true" AllowPaging="true" PageSize="20"
         EmptyDataText="No departments."
         OnSorting="GridViewDepts_Sorting" OnPageIndexChanging="GridViewDepts_PageIndexChanging" OnRowDataBound="GridViewDepts_RowDataBound"
         OnRowCommand="GridViewDepts_RowCommand" OnRowDeleting="GridViewDepts_RowDeleting">

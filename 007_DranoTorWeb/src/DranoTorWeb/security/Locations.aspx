@@ -4,7 +4,7 @@
     <asp:Panel ID="PanelIntro" runat="server">
         <asp:Label ID="LabelIntro" runat="server" Text="Choose a location to edit it, or create a new one." />
     </asp:Panel>
-    <asp:GridView ID="GridViewLocations" runat="server" AutoGenerateColumns="false" AllowSorting="true" AllowPaging="true" PageSize="20"
+    <asp:GridView ID="GridViewLocations" runat="server" DataKeyNames="LocationID" AutoGenerateColumns="false" AllowSorting="true" AllowPaging="true" PageSize="20"
         EmptyDataText="No locations."
         OnPageIndexChanging="GridViewLocations_PageIndexChanging" OnRowDeleting="GridViewLocations_RowDeleting" OnSorting="GridViewLocations_Sorting"
         OnRowDataBound="GridViewLocations_RowDataBound" OnRowCommand="GridViewLocations_RowCommand">

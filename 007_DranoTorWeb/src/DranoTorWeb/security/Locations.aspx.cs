@@ -74,9 +74,9 @@ namespace DranoTorWeb.security
             {
                 DataRowView dataRow = (DataRowView)e.Row.DataItem;
                 LinkButton lb = (LinkButton)e.Row.FindControl("LinkButton1");
-                // The row's LocationID is carried in the delete button's argument, and RowCommand
-                // reads it from there.
-                lb.CommandArgument = dataRow.Row["LocationID"].ToString();
+                // The row's index is carried in the delete button's argument (Mono's GridView takes it
+                // as the row to delete); RowCommand reads the LocationID from DataKeys.
+                lb.CommandArgument = e.Row.RowIndex.ToString();
             }
         }
 
@@ -84,7 +84,7 @@ namespace DranoTorWeb.security
         {
             if (e.CommandName == "Delete")
             {
-                int locationID = int.Parse(e.CommandArgument.ToString());
+                int locationID = (int)GridViewLocations.DataKeys[int.Parse(e.CommandArgument.ToString())].Value;
                 // -1 is the new-record marker and never refers to a stored location, so it is not
                 // deleted.
                 if (locationID > -1)
