@@ -25,13 +25,15 @@ INSERT INTO Status (StatusID, StatusTypeID, Created, CreatedBy, Name, BuiltIn, S
 
 INSERT INTO AddressType (Created, CreatedBy, Name, Description, BuiltIn) VALUES
 	(NOW(), -1, 'Work', 'Work address', 1),
-	(NOW(), -1, 'Home', 'Home address', 1);
+	(NOW(), -1, 'Home', 'Home address', 1),
+	(NOW(), -1, 'Office', 'Office address (the directory import files addresses under it)', 1);
 
 INSERT INTO PhoneType (Created, CreatedBy, Name, Description, BuiltIn) VALUES
 	(NOW(), -1, 'Work', 'Work phone', 1),
 	(NOW(), -1, 'Home', 'Home phone', 1),
 	(NOW(), -1, 'Mobile', 'Mobile phone', 1),
-	(NOW(), -1, 'Fax', 'Fax', 1);
+	(NOW(), -1, 'Fax', 'Fax', 1),
+	(NOW(), -1, 'Office', 'Office phone (the directory import files phone numbers under it)', 1);
 
 -- One row per member of the enums in 001's SiteConfigConstants; values from SiteConfigDefaults.
 -- SMTPServer is a host name only: the watchdog takes the port from its SMTPPort setting.
