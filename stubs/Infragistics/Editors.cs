@@ -13,8 +13,10 @@ using Infragistics.Win.UltraWinGrid;
 
 namespace Infragistics.Win.UltraWinEditors
 {
-    public class UltraTextEditor : TextBox
+    public class UltraTextEditor : TextBox, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public bool AlwaysInEditMode { get; set; }
         public new ScrollBars Scrollbars { get { return ScrollBars; } set { ScrollBars = value; } }
         /// <summary>Stored: as-you-type checking is not drawn in this stand-in; the spell checker dialog works on it.</summary>
@@ -28,8 +30,10 @@ namespace Infragistics.Win.UltraWinEditors
     }
 
     /// <summary>A drop-down list of value-list items; Value is the selected item's data value (bindable through ValueChanged).</summary>
-    public class UltraComboEditor : ComboBox
+    public class UltraComboEditor : ComboBox, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public event EventHandler ValueChanged;
 
         public UltraComboEditor()
@@ -77,8 +81,10 @@ namespace Infragistics.Win.UltraWinEditors
         }
     }
 
-    public class UltraDateTimeEditor : DateTimePicker
+    public class UltraDateTimeEditor : DateTimePicker, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         private string _MaskInput;
 
         public UltraDateTimeEditor()
@@ -136,8 +142,10 @@ namespace Infragistics.Win.Misc
         public Color BackColorInternal { get { return BackColor; } set { BackColor = value; } }
     }
 
-    public class UltraGroupBox : GroupBox
+    public class UltraGroupBox : GroupBox, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public UltraGroupBox() { Appearance = new Appearance(); }
         public Appearance Appearance { get; set; }
         public GroupBoxHeaderPosition HeaderPosition { get; set; }
@@ -156,8 +164,10 @@ namespace Infragistics.Win.UltraWinSchedule.CalendarCombo
 namespace Infragistics.Win.UltraWinSchedule
 {
     /// <summary>A date picker whose Value is a DateTime, or DBNull when its check box is cleared.</summary>
-    public class UltraCalendarCombo : DateTimePicker
+    public class UltraCalendarCombo : DateTimePicker, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public UltraCalendarCombo()
         {
             ShowCheckBox = true;
@@ -206,8 +216,10 @@ namespace Infragistics.Win.IGControls
 namespace Infragistics.Win.UltraWinGrid
 {
     /// <summary>A drop-down of a bound list's rows (ComboBox with DataSource, DisplayMember, ValueMember).</summary>
-    public class UltraCombo : ComboBox
+    public class UltraCombo : ComboBox, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public event RowSelectedEventHandler RowSelected;
 
         public UltraCombo()

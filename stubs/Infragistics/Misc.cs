@@ -38,8 +38,10 @@ namespace Infragistics.Win.Misc
     }
     public delegate void DesktopAlertLinkClickedHandler(object sender, DesktopAlertLinkClickedEventArgs e);
 
-    public class UltraDesktopAlert : Component
+    public class UltraDesktopAlert : Component, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         private readonly List<Form> _Open = new List<Form>();
 
         public event DesktopAlertLinkClickedHandler DesktopAlertLinkClicked;

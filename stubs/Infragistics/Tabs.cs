@@ -110,8 +110,10 @@ namespace Infragistics.Win.UltraWinTabControl
     }
 
     /// <summary>What the tab control and the tab strip share: tabs by key, selection, headers and pages.</summary>
-    public abstract class UltraTabControlBase : Panel
+    public abstract class UltraTabControlBase : Panel, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         private readonly TabControl _Header = new TabControl();
         private UltraTab _Selected;
         private bool _SyncingHeader;
