@@ -30,6 +30,7 @@ public partial class help_About : System.Web.UI.Page
     }
     protected void LinkButtonCheckVersion_Click(object sender, EventArgs e)
     {
+        try {
         using (UpdateService us = new UpdateService())
         {
             string versionAvail;
@@ -47,6 +48,11 @@ public partial class help_About : System.Web.UI.Page
             HyperLinkAvailableVersionReleaseNotes.NavigateUrl = releaseNotesUrl;
             HyperLinkAvailableVersionReleaseNotes.Text = releaseNotesUrl;
 
+        }
+        } catch (Exception ex) {
+            // An unreachable or failing update server is reported on the page, not as an error page.
+            PanelCheckVersionResults.Visible = true;
+            LabelNewerVersionAvailable.Text = "Unknown: the update check failed: " + ex.Message;
         }
     }
 

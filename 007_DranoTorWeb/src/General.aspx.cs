@@ -79,10 +79,10 @@ public class config_General : System.Web.UI.Page
             _SiteConfigManager.SetValue(SiteConfigConstants.GeneralConfig.AllowClientLoginUserSelection, DropDownListAllowLoginUserSelection.SelectedValue);
             _SiteConfigManager.SetValue(SiteConfigConstants.GeneralConfig.MaxUserImgFileSizeKb, TextBoxMaxUserImgSize.Text.Trim());
 
-            // The comparison ignores case and surrounding spaces, so a change in letter case alone
-            // does not save or log anyone out.
+            // The comparison ignores surrounding spaces only, so a change in letter case alone
+            // (say, in a password) is saved and logs the user out.
             string origConnStr = WinRegistry.GetString("Database", "ConnString", "");  
-            if (TextBoxDBConnString.Text.Trim().ToLower() != origConnStr.ToLower())
+            if (TextBoxDBConnString.Text.Trim() != origConnStr)
             {
                 SaveDbConnString();
                 // Logout follows the save so the next session starts against the newly stored

@@ -153,7 +153,7 @@ public partial class system_Registration : System.Web.UI.Page
             int licenseUserCheck = _LicenseManager.CompareLicensedUsers(licenseKey, out _CurrentUserTotal, out _NewLicenseTotal);
 
             //Unlimited licenses are stored as 0, so if people had maxed out their current license, then attempted to apply an unlimited key, it would throw them an error.
-            if ((_NewLicenseTotal != 0) && licenseUserCheck < 0)
+            if ((_NewLicenseTotal != 0) && _NewLicenseTotal < _CurrentUserTotal)
             {
                 LabelRegKeyError.Text = string.Format("ERROR: You are attempting to install a {0}-user license, but {1} DranoTor active users already exist. You must disable {2} DranoTor users in order to install this license.", _NewLicenseTotal, _CurrentUserTotal, _CurrentUserTotal - _NewLicenseTotal);
                 ErrorPanel.Visible = true;
