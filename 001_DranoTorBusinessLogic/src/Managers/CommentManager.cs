@@ -62,7 +62,7 @@ namespace DranoTor.BusinessLogic.Managers
 		{
 			// Check access
 			// NOTE: We allow users to create and manage their own comments (only)
-			base.GetAccessControlManager().DemandUserAccessOrRole(comment.UserID, RoleName.None);
+			base.GetAccessControlManager().DemandUserAccessOrRole(comment.UserID, RoleName.Administrator);
 
 			// Create/insert
 			if (comment.CommentID == -1)
@@ -89,7 +89,7 @@ namespace DranoTor.BusinessLogic.Managers
 
 			// Check access
 			// NOTE: We allow users to create and manage their own comments(only)
-			base.GetAccessControlManager().DemandUserAccessOrRole(comment.UserID, RoleName.None);
+			base.GetAccessControlManager().DemandUserAccessOrRole(comment.UserID, RoleName.Administrator);
 
 			// Save
 			this._CommentFact.Delete(comment);

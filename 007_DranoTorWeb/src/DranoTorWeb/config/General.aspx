@@ -1,6 +1,6 @@
 <%@ Page Language="C#" MasterPageFile="~/Admin.Master" AutoEventWireup="true" Inherits="config_General" Title="General Settings" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-    <h2><asp:Image ID="ImageUser" runat="server" ImageUrl="~/images/pageicon.gif" /> <asp:Label ID="LabelHeader" runat="server" Text="General Settings" /></h2>
+    <h2><asp:Image ID="ImageUser" runat="server" ImageUrl="~/images/blank.gif" /> <asp:Label ID="LabelHeader" runat="server" Text="General Settings" /></h2>
     <asp:Panel ID="PanelIntro" runat="server">
         <asp:Label ID="LabelIntro" runat="server" Text="Site-wide options and the database connection." />
     </asp:Panel>
@@ -16,7 +16,7 @@
                 <td><asp:Label ID="LabelSMTPServerHelp" runat="server" Text="Changing it logs you out." /></td></tr>
         </table>
         <asp:Panel ID="PanelDBConnTest" runat="server">
-            <asp:Image ID="Image1" runat="server" ImageUrl="~/images/pageicon.gif" />
+            <asp:Image ID="Image1" runat="server" ImageUrl="~/images/blank.gif" />
             <asp:Label ID="LabelDBConnTest" runat="server" />
         </asp:Panel>
         <table>

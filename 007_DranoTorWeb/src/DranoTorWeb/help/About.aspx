@@ -1,10 +1,10 @@
 <%@ Page Language="C#" MasterPageFile="~/Admin.Master" AutoEventWireup="true" Inherits="help_About" Title="About DranoTor" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-    <h2><asp:Image ID="ImageUser" runat="server" ImageUrl="~/images/pageicon.gif" /> <asp:Label ID="LabelHeader" runat="server" Text="About DranoTor" /></h2>
+    <h2><asp:Image ID="ImageUser" runat="server" ImageUrl="~/images/blank.gif" /> <asp:Label ID="LabelHeader" runat="server" Text="About DranoTor" /></h2>
     <asp:Panel ID="PanelVersion" runat="server" GroupingText="Version">
         <asp:Label ID="Label1" runat="server" Text="Web application version:" /> <asp:Label ID="LabelWebAppVersion" runat="server" /><br />
         <asp:Label ID="Label2" runat="server" Text="Web service version:" /> <asp:Label ID="LabelWebServiceVersion" runat="server" /><br />
-        <asp:Image ID="ImageNotesDoc" runat="server" ImageUrl="~/images/pageicon.gif" />
+        <asp:Image ID="ImageNotesDoc" runat="server" ImageUrl="~/images/blank.gif" />
         <asp:HyperLink ID="HyperLinkReleaseNotes" runat="server" NavigateUrl="~/help/ReleaseNotes.aspx" Text="Release notes" />
     </asp:Panel>
     <asp:Panel ID="PanelVersionCheck" runat="server" GroupingText="Updates">

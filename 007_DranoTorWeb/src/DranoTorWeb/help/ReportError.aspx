@@ -1,6 +1,6 @@
 <%@ Page Language="C#" MasterPageFile="~/Admin.Master" AutoEventWireup="true" Inherits="ReportError" Title="Report a Problem" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-    <h2><asp:Image ID="ImageUser" runat="server" ImageUrl="~/images/pageicon.gif" /> <asp:Label ID="LabelHeader" runat="server" Text="Report a Problem" /></h2>
+    <h2><asp:Image ID="ImageUser" runat="server" ImageUrl="~/images/blank.gif" /> <asp:Label ID="LabelHeader" runat="server" Text="Report a Problem" /></h2>
     <asp:Panel ID="PanelIntroduction" runat="server">
         <asp:Label ID="LabelIntro" runat="server" Text="Send a problem report or feedback to DranoTor support. The message is queued and sent by the DranoTor service." />
     </asp:Panel>

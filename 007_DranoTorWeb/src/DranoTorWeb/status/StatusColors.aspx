@@ -1,6 +1,6 @@
 <%@ Page Language="C#" MasterPageFile="~/Admin.Master" AutoEventWireup="true" Inherits="status_StatusColors" Title="Status Colors" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-    <h2><asp:Image ID="Image1" runat="server" ImageUrl="~/images/pageicon.gif" /> <asp:Label ID="LabelHeader" runat="server" Text="Status Colors" /></h2>
+    <h2><asp:Image ID="Image1" runat="server" ImageUrl="~/images/blank.gif" /> <asp:Label ID="LabelHeader" runat="server" Text="Status Colors" /></h2>
     <asp:Panel ID="PanelIntro" runat="server">
         <asp:Label ID="LabelIntro" runat="server" Text="Select a status type to set the fore and back colours the client shows for it." />
     </asp:Panel>

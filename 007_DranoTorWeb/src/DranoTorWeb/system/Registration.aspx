@@ -1,6 +1,6 @@
 <%@ Page Language="C#" MasterPageFile="~/Admin.Master" AutoEventWireup="true" Inherits="system_Registration" Title="Registration" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-    <h2><asp:Image ID="Image1" runat="server" ImageUrl="~/images/pageicon.gif" /> <asp:Label ID="LabelHeader" runat="server" Text="Product Registration" /></h2>
+    <h2><asp:Image ID="Image1" runat="server" ImageUrl="~/images/blank.gif" /> <asp:Label ID="LabelHeader" runat="server" Text="Product Registration" /></h2>
     <asp:Panel ID="PanelIntro" runat="server">
         <asp:Label ID="LabelIntro" runat="server" Text="Enter the product registration key you received after purchase." />
     </asp:Panel>
@@ -19,7 +19,7 @@
         <asp:TextBox ID="TextBoxLicenseStatus" runat="server" TextMode="MultiLine" Rows="8" Columns="60" ReadOnly="True" />
     </asp:Panel>
     <p><asp:Label ID="Label2" runat="server" Text="Licensing:" />
-        <asp:Image ID="ImageCert" runat="server" ImageUrl="~/images/pageicon.gif" />
+        <asp:Image ID="ImageCert" runat="server" ImageUrl="~/images/blank.gif" />
         <asp:HyperLink ID="HyperLinkBuyNow" runat="server" Text="Buy now" />
         <asp:HyperLink ID="HyperLinkUpgrade" runat="server" Text="Upgrade license" />
         <asp:HyperLink ID="HyperLinkPricing" runat="server" Text="Pricing" />

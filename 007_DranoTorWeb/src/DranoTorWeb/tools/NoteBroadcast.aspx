@@ -2,7 +2,7 @@
 <%@ Register TagPrefix="uc" TagName="DeptCombo" Src="~/controls/DeptCombo.ascx" %>
 <%@ Register TagPrefix="uc" TagName="Membership" Src="~/controls/Membership.ascx" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
-    <h2><asp:Image ID="ImageUser" runat="server" ImageUrl="~/images/pageicon.gif" /> <asp:Label ID="LabelHeader" runat="server" Text="Note Broadcast" /></h2>
+    <h2><asp:Image ID="ImageUser" runat="server" ImageUrl="~/images/blank.gif" /> <asp:Label ID="LabelHeader" runat="server" Text="Note Broadcast" /></h2>
     <asp:Panel ID="PanelIntroduction" runat="server">
         <asp:Label ID="LabelIntro" runat="server" Text="Send a note to several users at once." />
     </asp:Panel>
@@ -26,7 +26,7 @@
         </asp:View>
         <asp:View ID="ViewConfirmSent" runat="server">
             <asp:Panel ID="Panel2" runat="server">
-                <asp:Image ID="Image1" runat="server" ImageUrl="~/images/pageicon.gif" />
+                <asp:Image ID="Image1" runat="server" ImageUrl="~/images/blank.gif" />
                 <asp:Label ID="Label4" runat="server" Text="The note has been sent." />
                 <p><asp:Button ID="ButtonOk" runat="server" Text="OK" CausesValidation="False" OnClick="Button1_Click" /></p>
             </asp:Panel>
