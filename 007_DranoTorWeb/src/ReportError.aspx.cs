@@ -57,7 +57,7 @@ public partial class ReportError : System.Web.UI.Page
     private void InitReadOnlyFields()
     {
         // browser OS
-        string UserAgent = Request.ServerVariables["HTTP_USER_AGENT"].ToString();
+        string UserAgent = Request.ServerVariables["HTTP_USER_AGENT"];
         this.TextBoxBrowserInfo.Text = UserAgent;
 
         // host OS
