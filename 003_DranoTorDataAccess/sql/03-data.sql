@@ -51,7 +51,7 @@ INSERT INTO SiteConfig (Name, Value) VALUES
 	('SMTPServer', '127.0.0.1'),
 	('SMTPUser', ''),
 	('SMTPPassword', ''),
-	('SMTPFromAddress', 'dranotor@localhost'),
+	('SMTPFromAddress', 'dranotor@localhost.localdomain'),
 	('SMTPFromName', 'DranoTor'),
 	('MaxRetry', '5'),
 	('DeleteSuccessfullySentEmails', '1'),
@@ -64,5 +64,5 @@ INSERT INTO SiteConfig (Name, Value) VALUES
 	('SchemaVersion', '1.6.0.0');
 
 -- Built-in administrator: user admin, password admin (LocalPwd = lowercase hex SHA-1 of "admin").
-CALL SP_InstallAdminUser(NOW(), 'System', 'Administrator', 'dranotor@localhost', 'admin',
+CALL SP_InstallAdminUser(NOW(), 'System', 'Administrator', 'dranotor@localhost.localdomain', 'admin',
 	'd033e22ae348aeb5660fc2140aec35850c4da997');
