@@ -68,7 +68,7 @@ namespace DranoTor.WinClient.Security
 
         /// <summary>
         /// Roles are matched by their enum name against Role.Name. For example,
-        /// RoleName.DeptSupervisor matches a role named "DeptSupervisor". An empty role list always
+        /// RoleName.Manager matches a role named "Manager". An empty role list always
         /// returns false.
         /// </summary>
         public static bool IsUserInRole(this UserIdentity ui, params RoleName[] roles)
