@@ -251,6 +251,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         public string Key { get; set; }
         internal int ParentIndex { get; private set; }
+        internal bool AutoCreated { get; set; }
         public int Index { get; internal set; }
         public ColumnsCollection Columns { get; private set; }
         public UltraGridOverride Override { get; private set; }
@@ -283,7 +284,7 @@ namespace Infragistics.Win.UltraWinGrid
             get
             {
                 while (index >= _Bands.Count)
-                    Add(new UltraGridBand("Band " + _Bands.Count, _Bands.Count - 1));
+                    Add(new UltraGridBand("Band " + _Bands.Count, _Bands.Count - 1) { AutoCreated = true });
                 return _Bands[index];
             }
         }
@@ -298,6 +299,9 @@ namespace Infragistics.Win.UltraWinGrid
         }
         public void Add(UltraGridBand band)
         {
+            // A declared root band replaces the one made up before it was declared (binding comes first in designer code).
+            if (band.ParentIndex < 0 && _Bands.Count > 0 && _Bands[0].AutoCreated)
+                _Bands.RemoveAt(0);
             band.Index = _Bands.Count;
             band.Layout = _Layout;
             if (band.Override == null) { }
