@@ -299,7 +299,7 @@ namespace Infragistics.Win.UltraWinGrid
         }
         public void Add(UltraGridBand band)
         {
-            // A designer's root band replaces the one made when data was bound first (DataSource set before BandsSerializer.Add).
+            // A declared root band replaces the one made up before it was declared (binding comes first in designer code).
             if (band.ParentIndex < 0 && _Bands.Count > 0 && _Bands[0].AutoCreated)
                 _Bands.RemoveAt(0);
             band.Index = _Bands.Count;
