@@ -659,6 +659,7 @@ namespace Infragistics.Win.UltraWinToolbars
                     if (h != null) h(this, be);
                     if (be.Cancel) { e.Cancel = true; return; }
                     FillItems(menu.Items, popup.Tools, false);
+                    RefreshItems();
                     if (menu.Items.Count == 0) e.Cancel = true;
                 };
                 menu.Opened += (s, e) => RaiseAfterDropdown(Tools.Find(key));
@@ -799,6 +800,7 @@ namespace Infragistics.Win.UltraWinToolbars
                     if (h != null) h(this, be);
                     if (be.Cancel) { e.Cancel = true; return; }
                     FillItems(dd.DropDownItems, popup.Tools, false);
+                    RefreshItems();
                     if (dd.DropDownItems.Count == 0) e.Cancel = true;
                 };
                 dd.DropDown.Opened += (s, e) => RaiseAfterDropdown(instance);

@@ -1530,7 +1530,7 @@ namespace DranoTor.WinClient.Forms
 
 		private void ultraGridNotes_InitializeRow(object sender, InitializeRowEventArgs e)
 		{
-			Note note = (Note)noteBindingSource.List[e.Row.Index];
+			Note note = (Note)e.Row.ListObject;
 
 			if (note != null)
 			{
