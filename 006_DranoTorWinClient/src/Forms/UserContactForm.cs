@@ -75,6 +75,7 @@ namespace DranoTor.WinClient.Forms
                     .Where(s => !string.IsNullOrEmpty(s))));
             AppendLine(sb, "Notes", u.Notes);
             _Text.Text = sb.ToString();
+            _Text.Select(0, 0);
         }
 
         private static void AppendLine(StringBuilder sb, string label, string value)
