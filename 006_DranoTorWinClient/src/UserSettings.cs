@@ -282,7 +282,7 @@ namespace DranoTor.WinClient
             set { this["VisualTheme"] = value; }
         }
 
-        [UserScopedSetting, DefaultSettingValue("http://127.0.0.1:8080/service.asmx")]
+        [UserScopedSetting, DefaultSettingValue("")]
         public string WebServiceURL
         {
             get { return (string)this["WebServiceURL"]; }

@@ -258,7 +258,7 @@ namespace DranoTor.WinClient.Forms
         {
             // A system-menu Close clears the close flag so FormClosing hides the window to the
             // tray instead of exiting; only Logout sets the flag back to true.
-            if (((m.Msg == WM_SYSCOMMAND) && (m.WParam.ToInt32() == SC_CLOSE)))
+            if (((m.Msg == WM_SYSCOMMAND) && ((m.WParam.ToInt32() & 0xFFF0) == SC_CLOSE)))
             {
                 _ShouldClose = false;
             }
@@ -272,7 +272,7 @@ namespace DranoTor.WinClient.Forms
 
             // Minimize is swallowed here and never reaches base.WndProc, so the window hides to
             // the notification area instead of minimizing to the taskbar.
-            if (m.Msg == WM_SYSCOMMAND && m.WParam.ToInt32() == SC_MINIMIZE)
+            if (m.Msg == WM_SYSCOMMAND && (m.WParam.ToInt32() & 0xFFF0) == SC_MINIMIZE)
             {
                 HideMainForm();
             }

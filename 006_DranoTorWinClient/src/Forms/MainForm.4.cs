@@ -48,7 +48,7 @@ namespace DranoTor.WinClient.Forms
         {
             // Looks up the bound item by the grid row's index, so grid row order has to follow the
             // binding source's list order for the right UserStatus to come back.
-            UserStatus us = (UserStatus)userStatusBindingSource.List[e.Row.Index];
+            UserStatus us = (UserStatus)e.Row.ListObject;
 
             if (us != null)
             {
@@ -191,7 +191,7 @@ namespace DranoTor.WinClient.Forms
             UserStatus us = GetSelectedUserStatus();
 
             if (us != null)
-                be.Invoke(us);
+                OnUserStatusSelected?.Invoke(us);
         }
 
         /// <summary>

@@ -24,8 +24,7 @@ namespace DranoTor.WinClient.Utility
         /// </summary>
         private Boolean LoadValues()
         {
-            string s = string.Format(@"{0}\ClientInstall.ini",
-                ShellHelper.GetCurrentExeFolder());
+            string s = Path.Combine(ShellHelper.GetCurrentExeFolder(), "ClientInstall.ini");
 
             if (File.Exists(s))
             {
