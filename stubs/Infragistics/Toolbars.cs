@@ -409,16 +409,14 @@ namespace Infragistics.Win.UltraWinToolbars
             Changed();
         }
 
+        /// <summary>
+        /// Only a toolbar's own tools rebuild the strips: menus fill their items each time they open, and rebuilding
+        /// while one is open (the client refills the quick-status menus in BeforeToolDropdown) pulls its owner away.
+        /// </summary>
         private void Changed()
         {
-            UltraToolbarsManager m = _RootOf;
-            if (m == null)
-            {
-                ToolBase ownerTool = _Owner as ToolBase;
-                UltraToolbar bar = _Owner as UltraToolbar;
-                m = ownerTool != null ? ownerTool.Manager : (bar != null ? bar.Manager : null);
-            }
-            if (m != null) m.OnStructureChanged();
+            UltraToolbar bar = _Owner as UltraToolbar;
+            if (_RootOf == null && bar != null && bar.Manager != null) bar.Manager.OnStructureChanged();
         }
 
         public IEnumerator GetEnumerator() { return _List.GetEnumerator(); }
