@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -22,6 +24,7 @@ namespace DranoTor.WinClient.Utility
         private const string _Greeting = "DranoTor";
         private readonly string _PortFile;
         private readonly TcpListener _Listener;
+        private readonly TcpClient _Running;
 
         public bool IsSingleInstance { get; private set; }
 
@@ -32,7 +35,8 @@ namespace DranoTor.WinClient.Utility
         public SingleProgramInstance(string portFile)
         {
             _PortFile = portFile;
-            if (Connect() != null)
+            _Running = Connect();
+            if (_Running != null)
                 return;
             IsSingleInstance = true;
             _Listener = new TcpListener(IPAddress.Loopback, 0);
@@ -44,9 +48,8 @@ namespace DranoTor.WinClient.Utility
         /// <summary>Wakes the running client.</summary>
         public void RaiseOtherProcess()
         {
-            using (TcpClient client = Connect())
-                if (client != null)
-                    client.GetStream().WriteByte(1);
+            if (_Running != null)
+                _Running.GetStream().WriteByte(1);
         }
 
         /// <summary>A connection to the running client, or null when none answers.</summary>
@@ -106,22 +109,29 @@ namespace DranoTor.WinClient.Utility
             }
         }
 
-        /// <summary>Delivers WakeupMessage to the first open form on its UI thread, as a posted window message would.</summary>
+        /// <summary>
+        /// Delivers WakeupMessage to every open form on its UI thread, as a broadcast window message would (the main
+        /// window need not be the first: Mono's tray icon has a form of its own).
+        /// </summary>
         private static void PostWakeup()
         {
-            Form form = Application.OpenForms.Count > 0 ? Application.OpenForms[0] : null;
-            if (form == null || !form.IsHandleCreated)
-                return;
             MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
-            form.BeginInvoke((MethodInvoker)delegate
+            foreach (Form form in new List<Form>(Application.OpenForms.Cast<Form>()))
             {
-                Message m = Message.Create(form.Handle, WakeupMessage, IntPtr.Zero, IntPtr.Zero);
-                wndProc.Invoke(form, new object[] { m });
-            });
+                if (!form.IsHandleCreated)
+                    continue;
+                form.BeginInvoke((MethodInvoker)delegate
+                {
+                    Message m = Message.Create(form.Handle, WakeupMessage, IntPtr.Zero, IntPtr.Zero);
+                    wndProc.Invoke(form, new object[] { m });
+                });
+            }
         }
 
         public void Dispose()
         {
+            if (_Running != null)
+                _Running.Close();
             if (_Listener == null)
                 return;
             _Listener.Stop();
