@@ -183,7 +183,7 @@ namespace DranoTor.WinClient.DataManagers
                 new List<UserStatus>(UserStatusDataManager.GetInstance().UserStatusList);
 
             // The changed user list
-            UserStatusWatchChangeEventArgs Changed = null;
+            List<UserStatusWatchChangeEventArgs> Changed = new List<UserStatusWatchChangeEventArgs>();
 
             // Lock and process the lists, detecting any watch model that
             // has changed
@@ -238,16 +238,17 @@ namespace DranoTor.WinClient.DataManagers
                     {
                         // PreviousStatusName comes from the snapshot, so the alert shows both the
                         // old and the new status name.
-                        Changed = new UserStatusWatchChangeEventArgs(usNew.UserID,
-                           usNew.StatusID, usNew.StatusTypeName, usNew.StatusName, usOld.StatusName, usNew.FullName);
+                        Changed.Add(new UserStatusWatchChangeEventArgs(usNew.UserID,
+                           usNew.StatusID, usNew.StatusTypeName, usNew.StatusName, usOld.StatusName, usNew.FullName));
                     }     
                 }
             }
 
             // Raise the UI event indicating a user status watch has fired
             UserStatusWatchChangeEvent ev = this.UserStatusWatchChange;
-            if (ev != null && Changed != null)
-                ev(this, Changed);
+            if (ev != null)
+                foreach (UserStatusWatchChangeEventArgs c in Changed)
+                    ev(this, c);
 
         }
 
