@@ -77,6 +77,7 @@ namespace Infragistics.Win.UltraWinStatusBar
         public UltraStatusBar()
         {
             Panels = new UltraStatusPanelsCollection(this);
+            Appearance = new Appearance();
             SizingGrip = false;
             ShowItemToolTips = true;
             _Clock.Interval = 1000;
