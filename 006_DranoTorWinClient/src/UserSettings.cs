@@ -16,6 +16,17 @@ namespace DranoTor.WinClient
             return _Instance;
         }
 
+        /// <summary>
+        /// Mono's settings provider writes an unchanged setting as an empty value, which reads back as "" (strings) instead of
+        /// its default; every setting is marked changed first so that user.config keeps real values.
+        /// </summary>
+        public override void Save()
+        {
+            foreach (SettingsProperty p in Properties)
+                this[p.Name] = this[p.Name];
+            base.Save();
+        }
+
         [UserScopedSetting, DefaultSettingValue("True")]
         public bool AllowCapitalizedWords
         {
