@@ -1,6 +1,8 @@
 using System;
 using System.Diagnostics;
+using System.Windows.Forms;
 using DranoTor.WinClient.DataManagers;
+using DranoTor.WinClient.Utility;
 using DranoTor.WinClient.WebService;
 using IdleEventLib;
 
@@ -8,8 +10,9 @@ namespace DranoTor.WinClient.Controllers
 {
     /// <summary>
     /// Sets the user's status on client start and shutdown and when the user goes idle and comes back, as the
-    /// user settings ask (DoNothing, SetStatusIn, SetStatusOut, SetStatusUnavailable). Workstation lock/unlock
-    /// and screensaver events reach no program here, so those settings have nothing to act on.
+    /// user settings ask (DoNothing, SetStatusIn, SetStatusOut, SetStatusUnavailable), and on workstation lock and
+    /// unlock: a hidden window registered through WTSHelper receives the session changes. Where wtsapi32 does not
+    /// exist (Mono on Linux) the controller goes on without lock events. Screensaver events reach no program here.
     /// </summary>
     public class ActivityEventController : IDisposable
     {
@@ -17,6 +20,9 @@ namespace DranoTor.WinClient.Controllers
         private static readonly object _Padlock = new object();
         private IdleSink _IdleSink;
         private bool _Initialized;
+        private readonly WTSHelper _WTSHelper = new WTSHelper();
+        private SessionWindow _SessionWindow;
+        private bool _SessionAttached;
 
         public static ActivityEventController GetInstance()
         {
@@ -37,7 +43,35 @@ namespace DranoTor.WinClient.Controllers
             _IdleSink.UserIdle += delegate { DoAction(UserSettings.GetInstance().IdleAction, true); };
             _IdleSink.UserActive += delegate { DoAction(UserSettings.GetInstance().IdleReturnAction, false); };
             SyncToUserSettings();
+            _SessionWindow = new SessionWindow();
+            try
+            {
+                _WTSHelper.Attach(_SessionWindow.Handle);
+                _SessionAttached = true;
+            }
+            catch (Exception ex) when (ex is DllNotFoundException || ex is EntryPointNotFoundException)
+            {
+                Trace.TraceInformation("No session notifications here ({0}); lock and unlock are not followed", ex.Message);
+            }
             DoAction(UserSettings.GetInstance().ClientStartAction, false);
+        }
+
+        /// <summary>Receives WM_WTSSESSION_CHANGE for the session the client runs in.</summary>
+        private class SessionWindow : Control
+        {
+            public SessionWindow()
+            {
+                CreateHandle();
+            }
+
+            protected override void WndProc(ref Message m)
+            {
+                if (m.Msg == WTSHelper.WM_WTSSESSION_CHANGE && (int)m.WParam == WTSHelper.WTS_SESSION_LOCK)
+                    DoAction(UserSettings.GetInstance().WorkstationLockAction, false);
+                else if (m.Msg == WTSHelper.WM_WTSSESSION_CHANGE && (int)m.WParam == WTSHelper.WTS_SESSION_UNLOCK)
+                    DoAction(UserSettings.GetInstance().WorkstationUnlockAction, false);
+                base.WndProc(ref m);
+            }
         }
 
         public void SyncToUserSettings()
@@ -58,6 +92,10 @@ namespace DranoTor.WinClient.Controllers
             _Initialized = false;
             _IdleSink.Dispose();
             _IdleSink = null;
+            if (_SessionAttached)
+                _WTSHelper.Detach();
+            _SessionAttached = false;
+            _SessionWindow.Dispose();
             DoAction(UserSettings.GetInstance().ClientShutdownAction, false);
         }
 
