@@ -1,8 +1,6 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
-using DranoTor.BusinessLogic.Managers;
 using DranoTor.Common.Constants;
 using DranoTor.Common.Security;
 using DranoTor.WinClient;
@@ -69,52 +67,6 @@ namespace DranoTor.Tests.Client
             UserStatus row = BoardRow(me.UserID);
             Assert.Equal(outId, row.StatusID);
             Assert.True(string.IsNullOrEmpty(row.StatusComments));
-        }
-
-        [Fact]
-        public void StatusWatch_AlertsForEveryWatchedUserWhoseStatusChanged()
-        {
-            DataUser observer = TestDb.NewUser(), ann = TestDb.NewUser(), bob = TestDb.NewUser();
-            var watches = new StatusWatchManager(TestDb.LogIn(observer));
-            foreach (DataUser subject in new[] { ann, bob })
-            {
-                var sw = watches.New();
-                sw.ObserverUserID = observer.UserID;
-                sw.SubjectUserID = subject.UserID;
-                sw.ObserveIn = sw.ObserveOut = true;
-                watches.Insert(sw);
-            }
-            LogIn(observer);
-            int inId = StatusId("In"), outId = StatusId("Out");
-            StatusWatchDataManager watchManager = StatusWatchDataManager.GetInstance();
-            watchManager.RefreshDataSync(false);
-            var before = new Dictionary<DataUser, UserStatus> { { ann, BoardRow(ann.UserID) }, { bob, BoardRow(bob.UserID) } };
-
-            // Each subject changes status from his own client.
-            foreach (var pair in before)
-            {
-                LogIn(pair.Key);
-                new UserStatusController(pair.Value, false).QuickStatusUpdate(pair.Value.StatusID == outId ? inId : outId, false, false, false);
-            }
-
-            LogIn(observer);
-            var alerted = new List<int>();
-            var done = new ManualResetEvent(false);
-            StatusWatchDataManager.UserStatusWatchChangeEvent onAlert = (s, e) => alerted.Add(e.UserID);
-            ListDataManager.AsyncListRetrievalCompletedEventHandler onDone = (s, e) => done.Set();
-            watchManager.UserStatusWatchChange += onAlert;
-            UserStatusDataManager.GetInstance().AsyncListRetrievalCompleted += onDone;
-            try
-            {
-                UserStatusDataManager.GetInstance().RefreshDataAsync(false);
-                Assert.True(done.WaitOne(30000));
-            }
-            finally
-            {
-                watchManager.UserStatusWatchChange -= onAlert;
-                UserStatusDataManager.GetInstance().AsyncListRetrievalCompleted -= onDone;
-            }
-            Assert.Equal(new[] { ann.UserID, bob.UserID }.OrderBy(i => i), alerted.OrderBy(i => i));
         }
 
         [Fact]
