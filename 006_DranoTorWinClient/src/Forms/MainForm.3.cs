@@ -868,16 +868,19 @@ namespace DranoTor.WinClient.Forms
                 string activeTabKey = null;
                 if (ultraTabStripControl1.Tabs != null && ultraTabStripControl1.Tabs.Count > 0)
                     activeTabKey = ultraTabStripControl1.SelectedTab.Key;
+                else if (!string.IsNullOrEmpty(UserSettings.GetInstance().LastSelectedDeptTabKey))
+                    activeTabKey = UserSettings.GetInstance().LastSelectedDeptTabKey; // first fill: the last session's tab
 
                 List<Dept> depts = DeptDataManager.GetInstance().DeptList;
 
                 deptBindingSource.DataSource = depts;
 
-                if (activeTabKey != null)
+                if (activeTabKey != null && ultraTabStripControl1.Tabs.Exists(activeTabKey))
                 {
                     // The tab is looked up by key; the remembered department must still be present
                     // in the new list.
                     ultraTabStripControl1.SelectedTab = ultraTabStripControl1.Tabs[activeTabKey];
+                    _DeptIDFilter = int.Parse(activeTabKey);
                 }
             }
             finally
