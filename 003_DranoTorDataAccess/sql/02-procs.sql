@@ -678,7 +678,8 @@ BEGIN
 	VALUES (1, Created, -1, FirstName, LastName, EmailAddress, UserName, LocalPwd, 1, 0, 1,
 		(SELECT MIN(s.StatusID) FROM Status s WHERE s.BuiltIn = 1 AND s.Name = 'Out'), Created);
 	SET v = LAST_INSERT_ID();
-	INSERT INTO RoleMember (RoleID, UserID) SELECT r.RoleID, v FROM Role r WHERE r.Name = 'Administrator';
+	-- the built-in administrator holds every role but the department manager's
+	INSERT INTO RoleMember (RoleID, UserID) SELECT r.RoleID, v FROM Role r WHERE r.Name <> 'Manager';
 END //
 
 -- ---------------------------------------------------------------- UserImage

@@ -66,5 +66,18 @@ namespace DranoTor.Tests.Core
             Assert.Throws<SecurityException>(() => rm.DeleteRoleMember(RoleName.Administrator.ToString(), "admin"));
             Assert.True(rm.IsUserInRole("admin", RoleName.Administrator));
         }
+
+        [Fact]
+        public void TheBuiltInAdminSetsAnotherUsersStatusAndAPlainUserCannot()
+        {
+            User user = TestDb.NewUser(), other = TestDb.NewUser();
+            var usm = new UserStatusManager(TestDb.Admin());
+            UserStatus us = usm.GetUserStatus(user.UserID);
+            us.StatusComments = "set by admin";
+            usm.UpdateUserStatus(us);
+
+            Assert.Equal("set by admin", usm.GetUserStatus(user.UserID).StatusComments);
+            Assert.Throws<DemandException>(() => new UserStatusManager(TestDb.LogIn(other)).UpdateUserStatus(us));
+        }
     }
 }

@@ -36,7 +36,7 @@ namespace DranoTor.Tests.Database
             Assert.True(admin.BuiltIn && admin.IsEnabled && admin.RequiresPassword);
             Assert.Equal("d033e22ae348aeb5660fc2140aec35850c4da997", admin.LocalPwd);
             Assert.Null(uf.GetUserDetails("nobody" + _tag));
-            Assert.Equal("Administrator", AuthManager.AuthUser("admin", admin.LocalPwd, true).UserRoles.Single().Name);
+            Assert.Contains(AuthManager.AuthUser("admin", admin.LocalPwd, true).UserRoles, r => r.Name == "Administrator");
 
             User ann = NewUser("ann");
             ann.JobTitle = "Clerk"; ann.IsHidden = true; ann.StartOfDay = new DateTime(2000, 1, 1, 8, 30, 0);
@@ -56,7 +56,7 @@ namespace DranoTor.Tests.Database
             var rf = new RoleFactory();
             Assert.Equal(new[] { "Administrator", "Manager", "ReportViewer", "StatusMgt", "UserMgt" },
                          rf.GetAllRoles().Select(r => r.Name).OrderBy(n => n, StringComparer.Ordinal));
-            Assert.Equal("Administrator", rf.GetRolesByUserName("admin").Single().Name);
+            Assert.Contains(rf.GetRolesByUserName("admin"), r => r.Name == "Administrator");
             Assert.Empty(rf.GetRolesWithRight("Anything"));
             rf.AddRoleMember("StatusMgt", ann.UserName);
             rf.AddRoleMember("StatusMgt", ann.UserName);
