@@ -263,8 +263,6 @@ namespace Infragistics.Win.UltraWinDock
                 if (c is DockableWindow && c.Visible) shown.Add(c);
             if (shown.Count > 0)
             {
-                // The designer adds windows last-first; show them in the order they were added to the designer's list.
-                shown.Reverse();
                 bool vertical = Dock == DockStyle.Left || Dock == DockStyle.Right;
                 Rectangle r = DisplayRectangle;
                 for (int i = 0; i < shown.Count; i++)
@@ -297,6 +295,13 @@ namespace Infragistics.Win.UltraWinDock
         }
 
         public UltraDockManager Owner { get; set; }
+
+        /// <summary>The pane's control fills the window below the caption.</summary>
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            e.Control.Dock = DockStyle.Fill;
+        }
 
         protected override void OnPaint(PaintEventArgs e)
         {
@@ -333,6 +338,9 @@ namespace Infragistics.Win.UltraWinDock
 
     public class AutoHideControl : Panel
     {
+        /// <summary>Shown only while an unpinned pane flies out, which no pane does here.</summary>
+        public AutoHideControl() { Visible = false; }
+
         public UltraDockManager Owner { get; set; }
     }
 }
