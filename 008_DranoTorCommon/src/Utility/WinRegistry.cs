@@ -6,25 +6,35 @@ namespace DranoTor.Common.Utility
 {
 	/// <summary>
 	/// The product's settings in the registry: HKEY_LOCAL_MACHINE\RootRegPath\section\name.
+	/// One call at a time: Mono's registry, read from several threads at once, answers some reads
+	/// with nothing.
 	/// </summary>
 	public static class WinRegistry
 	{
 		public static string RootRegPath = @"SOFTWARE\DranoTor";
 
+		private static readonly object _Sync = new object();
+
 		public static string GetString(string section, string name, string defaultValue)
 		{
-			using (RegistryKey key = Registry.LocalMachine.OpenSubKey(RootRegPath + @"\" + section))
+			lock (_Sync)
 			{
-				object value = key == null ? null : key.GetValue(name);
-				return value == null ? defaultValue : value.ToString();
+				using (RegistryKey key = Registry.LocalMachine.OpenSubKey(RootRegPath + @"\" + section))
+				{
+					object value = key == null ? null : key.GetValue(name);
+					return value == null ? defaultValue : value.ToString();
+				}
 			}
 		}
 
 		public static void SetString(string section, string name, string value)
 		{
-			using (RegistryKey key = Registry.LocalMachine.CreateSubKey(RootRegPath + @"\" + section))
+			lock (_Sync)
 			{
-				key.SetValue(name, value ?? string.Empty);
+				using (RegistryKey key = Registry.LocalMachine.CreateSubKey(RootRegPath + @"\" + section))
+				{
+					key.SetValue(name, value ?? string.Empty);
+				}
 			}
 		}
 
@@ -36,9 +46,12 @@ namespace DranoTor.Common.Utility
 
 		public static void SetInt(string section, string name, int value)
 		{
-			using (RegistryKey key = Registry.LocalMachine.CreateSubKey(RootRegPath + @"\" + section))
+			lock (_Sync)
 			{
-				key.SetValue(name, value, RegistryValueKind.DWord);
+				using (RegistryKey key = Registry.LocalMachine.CreateSubKey(RootRegPath + @"\" + section))
+				{
+					key.SetValue(name, value, RegistryValueKind.DWord);
+				}
 			}
 		}
 

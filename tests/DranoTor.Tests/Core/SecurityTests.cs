@@ -23,6 +23,13 @@ namespace DranoTor.Tests.Core
         }
 
         [Fact]
+        public void LoginsOnSeveralThreadsAtOnceAllReachTheDatabase()
+        {
+            // Each call reads the provider and connection string from the registry, as the site's requests do.
+            System.Threading.Tasks.Parallel.For(0, 40, i => Assert.Equal("admin", TestDb.Admin().User.UserName));
+        }
+
+        [Fact]
         public void ADisabledUserCannotLogIn()
         {
             User user = TestDb.NewUser();
