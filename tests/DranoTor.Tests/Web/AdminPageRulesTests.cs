@@ -113,26 +113,8 @@ namespace DranoTor.Tests.Web
 
         private static string Get(string url, CookieContainer jar, string form, out HttpStatusCode status)
         {
-            var req = (HttpWebRequest)WebRequest.Create("http://127.0.0.1:8080/" + url); // scripts/start-site
-            req.AllowAutoRedirect = false;
-            req.CookieContainer = jar;
-            req.Timeout = 100000;
-            if (form != null)
-            {
-                req.Method = "POST";
-                req.ContentType = "application/x-www-form-urlencoded";
-                byte[] data = Encoding.UTF8.GetBytes(form);
-                using (Stream s = req.GetRequestStream()) s.Write(data, 0, data.Length);
-            }
-            HttpWebResponse resp;
-            try { resp = (HttpWebResponse)req.GetResponse(); }
-            catch (WebException ex) when (ex.Response != null) { resp = (HttpWebResponse)ex.Response; }
-            using (resp)
-            using (var r = new StreamReader(resp.GetResponseStream()))
-            {
-                status = resp.StatusCode;
-                return r.ReadToEnd();
-            }
+            string location;
+            return SiteTests.Send(url, jar, form, out status, out location);
         }
     }
 }

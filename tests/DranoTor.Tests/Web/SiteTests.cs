@@ -14,7 +14,7 @@ namespace DranoTor.Tests.Web
         private const string Site = "http://127.0.0.1:8080/";
         private const string AdminHash = "d033e22ae348aeb5660fc2140aec35850c4da997"; // SHA1 of "admin"
 
-        private static string Send(string url, CookieContainer jar, string form, out HttpStatusCode status, out string location,
+        internal static string Send(string url, CookieContainer jar, string form, out HttpStatusCode status, out string location,
             string soapAction = null)
         {
             var req = (HttpWebRequest)WebRequest.Create(Site + url);
