@@ -22,8 +22,14 @@ namespace DranoTor.DataAccess
 		/// </summary>
 		public DBHelper()
 		{
-			m_df = DbProviderFactories.GetFactory(GetProvider());
+			lock (FactoryLock)
+				m_df = DbProviderFactories.GetFactory(GetProvider());
 		}
+
+		/// <summary>
+		/// Mono's DbProviderFactories fails to load the provider when several threads ask for it first at once.
+		/// </summary>
+		static readonly object FactoryLock = new object();
 
 
 		/// <summary>

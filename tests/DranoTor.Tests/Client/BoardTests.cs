@@ -32,18 +32,23 @@ namespace DranoTor.Tests.Client
                 Globals.UserIdentity = svc.AuthUser(user.UserName, HashWrapper.GetPasswordHash("secret"));
         }
 
-        /// <summary>The board's row for the user; the service keeps its list up to 10 s, so a new user may take that long.</summary>
-        private static UserStatus BoardRow(int userId)
+        /// <summary>
+        /// The board's row for the user, once it shows what <paramref name="shown"/> asks for, or as it is after 15 s.
+        /// The service keeps its list up to 10 s, and a refresh still under way after an update may keep the list from
+        /// before it, so a new user or a change may take that long.
+        /// </summary>
+        private static UserStatus BoardRow(int userId, Func<UserStatus, bool> shown = null)
         {
+            UserStatus us = null;
             for (int i = 0; i < 15; i++)
             {
                 UserStatusDataManager.GetInstance().RefreshDataSync(false);
-                UserStatus us = UserStatusDataManager.GetInstance().GetUserStatus(userId);
-                if (us != null)
+                us = UserStatusDataManager.GetInstance().GetUserStatus(userId);
+                if (us != null && (shown == null || shown(us)))
                     return us;
                 Thread.Sleep(1000);
             }
-            throw new Exception("user " + userId + " never came on the board");
+            return us ?? throw new Exception("user " + userId + " never came on the board");
         }
 
         private static int StatusId(string name)
@@ -61,10 +66,11 @@ namespace DranoTor.Tests.Client
             UserSettings.GetInstance().StatusEventsClearStatusComments = "WhenSettingStatusOut";
 
             new UserStatusController(BoardRow(me.UserID), false).QuickStatusCommentUpdate("at lunch");
-            Assert.Equal("at lunch", BoardRow(me.UserID).StatusComments);
+            UserStatus row = BoardRow(me.UserID, r => r.StatusComments == "at lunch");
+            Assert.Equal("at lunch", row.StatusComments);
 
-            new UserStatusController(BoardRow(me.UserID), false).QuickStatusUpdate(outId, false, true, false);
-            UserStatus row = BoardRow(me.UserID);
+            new UserStatusController(row, false).QuickStatusUpdate(outId, false, true, false);
+            row = BoardRow(me.UserID, r => string.IsNullOrEmpty(r.StatusComments));
             Assert.Equal(outId, row.StatusID);
             Assert.True(string.IsNullOrEmpty(row.StatusComments));
         }

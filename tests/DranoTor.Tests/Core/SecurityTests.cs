@@ -25,7 +25,8 @@ namespace DranoTor.Tests.Core
         [Fact]
         public void LoginsOnSeveralThreadsAtOnceAllReachTheDatabase()
         {
-            // Each call reads the provider and connection string from the registry, as the site's requests do.
+            // Each call reads the provider and connection string from the registry and takes the provider's factory, as the
+            // site's requests do: the first calls in a process come at once.
             System.Threading.Tasks.Parallel.For(0, 40, i => Assert.Equal("admin", TestDb.Admin().User.UserName));
         }
 
