@@ -102,13 +102,9 @@ namespace Infragistics.Win.UltraWinDock
         }
     }
 
-    public class DockablePanesCollection : IEnumerable
+    public class DockablePanesCollection : StandInCollection<DockablePaneBase>
     {
-        private readonly List<DockablePaneBase> _List = new List<DockablePaneBase>();
-        public int Count { get { return _List.Count; } }
-        public DockablePaneBase this[int index] { get { return _List[index]; } }
-        public void AddRange(DockablePaneBase[] panes) { _List.AddRange(panes); }
-        public IEnumerator GetEnumerator() { return _List.GetEnumerator(); }
+        public void AddRange(DockablePaneBase[] panes) { Items.AddRange(panes); }
     }
 
     public class DockAreaPane : DockablePaneBase
@@ -121,22 +117,18 @@ namespace Infragistics.Win.UltraWinDock
         public DockablePanesCollection Panes { get; private set; }
     }
 
-    public class DockAreasCollection : IEnumerable
+    public class DockAreasCollection : StandInCollection<DockAreaPane>
     {
-        private readonly List<DockAreaPane> _List = new List<DockAreaPane>();
         private readonly UltraDockManager _Owner;
         internal DockAreasCollection(UltraDockManager owner) { _Owner = owner; }
-        public int Count { get { return _List.Count; } }
-        public DockAreaPane this[int index] { get { return _List[index]; } }
         public void AddRange(DockAreaPane[] areas)
         {
             foreach (DockAreaPane a in areas)
             {
                 a.Manager = _Owner;
-                _List.Add(a);
+                Items.Add(a);
             }
         }
-        public IEnumerator GetEnumerator() { return _List.GetEnumerator(); }
     }
 
     public class ControlPanesCollection : IEnumerable

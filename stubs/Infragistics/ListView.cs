@@ -92,23 +92,11 @@ namespace Infragistics.Win.UltraWinListView
         }
     }
 
-    public class UltraListViewItemsCollection : IEnumerable
+    public class UltraListViewItemsCollection : KeyedStandInCollection<UltraListViewItem>
     {
-        private readonly List<UltraListViewItem> _List = new List<UltraListViewItem>();
         private readonly UltraListView _Owner;
-        internal UltraListViewItemsCollection(UltraListView owner) { _Owner = owner; }
+        internal UltraListViewItemsCollection(UltraListView owner) : base(i => i.Key, StringComparison.OrdinalIgnoreCase, "item") { _Owner = owner; }
 
-        public int Count { get { return _List.Count; } }
-        public UltraListViewItem this[int index] { get { return _List[index]; } }
-        public UltraListViewItem this[string key]
-        {
-            get
-            {
-                foreach (UltraListViewItem i in _List)
-                    if (string.Equals(i.Key, key, StringComparison.OrdinalIgnoreCase)) return i;
-                throw new KeyNotFoundException("No item with the key \"" + key + "\"");
-            }
-        }
         public UltraListViewItem Add(string key)
         {
             return Add(key, null);
@@ -117,22 +105,21 @@ namespace Infragistics.Win.UltraWinListView
         {
             UltraListViewItem item = new UltraListViewItem(key, value);
             item.Owner = _Owner;
-            _List.Add(item);
+            Items.Add(item);
             _Owner.AddViewItem(item);
             return item;
         }
         public void RemoveAt(int index)
         {
-            UltraListViewItem item = _List[index];
-            _List.RemoveAt(index);
+            UltraListViewItem item = Items[index];
+            Items.RemoveAt(index);
             if (item.ViewItem != null) item.ViewItem.Remove();
         }
         public void Clear()
         {
-            _List.Clear();
+            Items.Clear();
             _Owner.ClearView();
         }
-        public IEnumerator GetEnumerator() { return _List.GetEnumerator(); }
     }
 
     public class UltraListViewSelectedItemsCollection : IEnumerable
@@ -184,15 +171,11 @@ namespace Infragistics.Win.UltraWinListView
         public bool MultiColumn { get; set; }
     }
 
-    public class SubItemColumnsCollection : IEnumerable
+    public class SubItemColumnsCollection : StandInCollection<UltraListViewSubItemColumn>
     {
-        private readonly List<UltraListViewSubItemColumn> _List = new List<UltraListViewSubItemColumn>();
         private readonly UltraListView _Owner;
         internal SubItemColumnsCollection(UltraListView owner) { _Owner = owner; }
-        public int Count { get { return _List.Count; } }
-        public UltraListViewSubItemColumn this[int index] { get { return _List[index]; } }
-        public void AddRange(UltraListViewSubItemColumn[] columns) { _List.AddRange(columns); _Owner.BuildColumns(); }
-        public IEnumerator GetEnumerator() { return _List.GetEnumerator(); }
+        public void AddRange(UltraListViewSubItemColumn[] columns) { Items.AddRange(columns); _Owner.BuildColumns(); }
     }
 
     public class ItemSelectionChangedEventArgs : EventArgs

@@ -164,22 +164,10 @@ namespace Infragistics.Win.UltraWinExplorerBar
         }
     }
 
-    public class UltraExplorerBarItemsCollection : IEnumerable
+    public class UltraExplorerBarItemsCollection : KeyedStandInCollection<UltraExplorerBarItem>
     {
-        private readonly List<UltraExplorerBarItem> _List = new List<UltraExplorerBarItem>();
-        public int Count { get { return _List.Count; } }
-        public UltraExplorerBarItem this[int index] { get { return _List[index]; } }
-        public UltraExplorerBarItem this[string key]
-        {
-            get
-            {
-                foreach (UltraExplorerBarItem i in _List)
-                    if (string.Equals(i.Key, key, StringComparison.OrdinalIgnoreCase)) return i;
-                throw new KeyNotFoundException("No item with the key \"" + key + "\"");
-            }
-        }
-        public void AddRange(UltraExplorerBarItem[] items) { _List.AddRange(items); }
-        public IEnumerator GetEnumerator() { return _List.GetEnumerator(); }
+        public UltraExplorerBarItemsCollection() : base(i => i.Key, StringComparison.OrdinalIgnoreCase, "item") { }
+        public void AddRange(UltraExplorerBarItem[] items) { Items.AddRange(items); }
     }
 
     public class UltraExplorerBarGroup
@@ -191,24 +179,11 @@ namespace Infragistics.Win.UltraWinExplorerBar
         public ExplorerBarGroupSettings Settings { get; private set; }
     }
 
-    public class UltraExplorerBarGroupsCollection : IEnumerable
+    public class UltraExplorerBarGroupsCollection : KeyedStandInCollection<UltraExplorerBarGroup>
     {
-        private readonly List<UltraExplorerBarGroup> _List = new List<UltraExplorerBarGroup>();
         private readonly UltraExplorerBar _Owner;
-        internal UltraExplorerBarGroupsCollection(UltraExplorerBar owner) { _Owner = owner; }
-        public int Count { get { return _List.Count; } }
-        public UltraExplorerBarGroup this[int index] { get { return _List[index]; } }
-        public UltraExplorerBarGroup this[string key]
-        {
-            get
-            {
-                foreach (UltraExplorerBarGroup g in _List)
-                    if (string.Equals(g.Key, key, StringComparison.OrdinalIgnoreCase)) return g;
-                throw new KeyNotFoundException("No group with the key \"" + key + "\"");
-            }
-        }
-        public void AddRange(UltraExplorerBarGroup[] groups) { _List.AddRange(groups); _Owner.BuildButtons(); }
-        public IEnumerator GetEnumerator() { return _List.GetEnumerator(); }
+        internal UltraExplorerBarGroupsCollection(UltraExplorerBar owner) : base(g => g.Key, StringComparison.OrdinalIgnoreCase, "group") { _Owner = owner; }
+        public void AddRange(UltraExplorerBarGroup[] groups) { Items.AddRange(groups); _Owner.BuildButtons(); }
     }
 
     public class ItemEventArgs : EventArgs

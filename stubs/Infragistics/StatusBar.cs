@@ -40,33 +40,20 @@ namespace Infragistics.Win.UltraWinStatusBar
         }
     }
 
-    public class UltraStatusPanelsCollection : IEnumerable
+    public class UltraStatusPanelsCollection : KeyedStandInCollection<UltraStatusPanel>
     {
-        private readonly List<UltraStatusPanel> _List = new List<UltraStatusPanel>();
         private readonly UltraStatusBar _Owner;
-        internal UltraStatusPanelsCollection(UltraStatusBar owner) { _Owner = owner; }
+        internal UltraStatusPanelsCollection(UltraStatusBar owner) : base(p => p.Key, StringComparison.Ordinal, "status panel") { _Owner = owner; }
 
-        public int Count { get { return _List.Count; } }
-        public UltraStatusPanel this[int index] { get { return _List[index]; } }
-        public UltraStatusPanel this[string key]
-        {
-            get
-            {
-                foreach (UltraStatusPanel p in _List)
-                    if (p.Key == key) return p;
-                throw new KeyNotFoundException("No status panel with the key \"" + key + "\"");
-            }
-        }
         public void AddRange(UltraStatusPanel[] panels)
         {
             foreach (UltraStatusPanel p in panels)
             {
                 p.Owner = _Owner;
-                _List.Add(p);
+                Items.Add(p);
             }
             _Owner.BuildLabels();
         }
-        public IEnumerator GetEnumerator() { return _List.GetEnumerator(); }
     }
 
     public class UltraStatusBar : StatusStrip

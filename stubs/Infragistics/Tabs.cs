@@ -58,41 +58,23 @@ namespace Infragistics.Win.UltraWinTabControl
         }
     }
 
-    public class UltraTabsCollection : IEnumerable
+    public class UltraTabsCollection : KeyedStandInCollection<UltraTab>
     {
-        private readonly List<UltraTab> _List = new List<UltraTab>();
         private readonly UltraTabControlBase _Owner;
-        internal UltraTabsCollection(UltraTabControlBase owner) { _Owner = owner; }
+        internal UltraTabsCollection(UltraTabControlBase owner) : base(t => t.Key, StringComparison.Ordinal, "tab") { _Owner = owner; }
 
-        public int Count { get { return _List.Count; } }
-        public UltraTab this[int index] { get { return _List[index]; } }
-        public UltraTab this[string key]
-        {
-            get
-            {
-                foreach (UltraTab t in _List)
-                    if (t.Key == key) return t;
-                throw new KeyNotFoundException("No tab with the key \"" + key + "\"");
-            }
-        }
-        public bool Exists(string key)
-        {
-            foreach (UltraTab t in _List)
-                if (t.Key == key) return true;
-            return false;
-        }
-        public int IndexOf(UltraTab tab) { return _List.IndexOf(tab); }
+        public bool Exists(string key) { return Find(key) != null; }
+        public int IndexOf(UltraTab tab) { return Items.IndexOf(tab); }
         public void AddRange(UltraTab[] tabs)
         {
-            foreach (UltraTab t in tabs) { t.Owner = _Owner; _List.Add(t); }
+            foreach (UltraTab t in tabs) { t.Owner = _Owner; Items.Add(t); }
             _Owner.OnTabsChanged();
         }
         internal void SetAll(List<UltraTab> tabs)
         {
-            _List.Clear();
-            foreach (UltraTab t in tabs) { t.Owner = _Owner; _List.Add(t); }
+            Items.Clear();
+            foreach (UltraTab t in tabs) { t.Owner = _Owner; Items.Add(t); }
         }
-        public IEnumerator GetEnumerator() { return _List.GetEnumerator(); }
     }
 
     public class SelectedTabChangedEventArgs : EventArgs

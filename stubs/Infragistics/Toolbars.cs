@@ -333,38 +333,18 @@ namespace Infragistics.Win.UltraWinToolbars
     /// The manager's definitions (root: owner is the manager) or the placements on a toolbar or menu.
     /// A definition added to a toolbar or menu is placed as a new instance.
     /// </summary>
-    public class ToolsCollection : IEnumerable
+    public class ToolsCollection : KeyedStandInCollection<ToolBase>
     {
-        private readonly List<ToolBase> _List = new List<ToolBase>();
         private readonly object _Owner;
         private readonly UltraToolbarsManager _RootOf;
 
-        internal ToolsCollection(object owner, UltraToolbarsManager rootOf)
+        internal ToolsCollection(object owner, UltraToolbarsManager rootOf) : base(t => t.Key, StringComparison.Ordinal, "tool")
         {
             _Owner = owner;
             _RootOf = rootOf;
         }
 
-        public int Count { get { return _List.Count; } }
-        public ToolBase this[int index] { get { return _List[index]; } }
-        public ToolBase this[string key]
-        {
-            get
-            {
-                ToolBase t = Find(key);
-                if (t == null) throw new KeyNotFoundException("No tool with the key \"" + key + "\"");
-                return t;
-            }
-        }
-
         public bool Exists(string key) { return Find(key) != null; }
-
-        internal ToolBase Find(string key)
-        {
-            foreach (ToolBase t in _List)
-                if (t.Key == key) return t;
-            return null;
-        }
 
         public int Add(ToolBase tool)
         {
@@ -379,9 +359,9 @@ namespace Infragistics.Win.UltraWinToolbars
                     tool = tool.CreateInstance();
                 tool.Owner = _Owner;
             }
-            _List.Add(tool);
+            Items.Add(tool);
             Changed();
-            return _List.Count - 1;
+            return Items.Count - 1;
         }
 
         public void AddRange(ToolBase[] tools)
@@ -391,8 +371,8 @@ namespace Infragistics.Win.UltraWinToolbars
 
         public void RemoveAt(int index)
         {
-            ToolBase t = _List[index];
-            _List.RemoveAt(index);
+            ToolBase t = Items[index];
+            Items.RemoveAt(index);
             if (_RootOf != null) t.OwnManager = null;
             t.Owner = null;
             Changed();
@@ -400,12 +380,12 @@ namespace Infragistics.Win.UltraWinToolbars
 
         public void Clear()
         {
-            foreach (ToolBase t in _List)
+            foreach (ToolBase t in Items)
             {
                 if (_RootOf != null) t.OwnManager = null;
                 t.Owner = null;
             }
-            _List.Clear();
+            Items.Clear();
             Changed();
         }
 
@@ -418,8 +398,6 @@ namespace Infragistics.Win.UltraWinToolbars
             UltraToolbar bar = _Owner as UltraToolbar;
             if (_RootOf == null && bar != null && bar.Manager != null) bar.Manager.OnStructureChanged();
         }
-
-        public IEnumerator GetEnumerator() { return _List.GetEnumerator(); }
     }
 
     public class ToolbarSettings
@@ -461,33 +439,20 @@ namespace Infragistics.Win.UltraWinToolbars
         }
     }
 
-    public class UltraToolbarsCollection : IEnumerable
+    public class UltraToolbarsCollection : KeyedStandInCollection<UltraToolbar>
     {
-        private readonly List<UltraToolbar> _List = new List<UltraToolbar>();
         private readonly UltraToolbarsManager _Manager;
-        internal UltraToolbarsCollection(UltraToolbarsManager m) { _Manager = m; }
+        internal UltraToolbarsCollection(UltraToolbarsManager m) : base(t => t.Key, StringComparison.Ordinal, "toolbar") { _Manager = m; }
 
-        public int Count { get { return _List.Count; } }
-        public UltraToolbar this[int index] { get { return _List[index]; } }
-        public UltraToolbar this[string key]
-        {
-            get
-            {
-                foreach (UltraToolbar t in _List)
-                    if (t.Key == key) return t;
-                throw new KeyNotFoundException("No toolbar with the key \"" + key + "\"");
-            }
-        }
         public void AddRange(UltraToolbar[] toolbars)
         {
             foreach (UltraToolbar t in toolbars)
             {
                 t.Manager = _Manager;
-                _List.Add(t);
+                Items.Add(t);
             }
             _Manager.OnStructureChanged();
         }
-        public IEnumerator GetEnumerator() { return _List.GetEnumerator(); }
     }
 
     public class ToolClickEventArgs : EventArgs

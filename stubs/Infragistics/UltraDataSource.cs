@@ -14,34 +14,26 @@ namespace Infragistics.Win.UltraWinDataSource
         public Type DataType { get; set; }
     }
 
-    public class UltraDataColumnsCollection : IEnumerable
+    public class UltraDataColumnsCollection : StandInCollection<UltraDataColumn>
     {
-        private readonly List<UltraDataColumn> _List = new List<UltraDataColumn>();
-        public int Count { get { return _List.Count; } }
-        public UltraDataColumn this[int index] { get { return _List[index]; } }
         public void AddRange(object[] columns)
         {
-            foreach (object o in columns) _List.Add((UltraDataColumn)o);
+            foreach (object o in columns) Items.Add((UltraDataColumn)o);
         }
-        public IEnumerator GetEnumerator() { return _List.GetEnumerator(); }
     }
 
-    public class UltraDataBandsCollection : IEnumerable
+    public class UltraDataBandsCollection : StandInCollection<UltraDataBand>
     {
-        private readonly List<UltraDataBand> _List = new List<UltraDataBand>();
-        public int Count { get { return _List.Count; } }
-        public UltraDataBand this[int index] { get { return _List[index]; } }
         public void AddRange(object[] bands)
         {
-            foreach (object o in bands) _List.Add((UltraDataBand)o);
+            foreach (object o in bands) Items.Add((UltraDataBand)o);
         }
         internal UltraDataBand Find(string key)
         {
-            foreach (UltraDataBand b in _List)
+            foreach (UltraDataBand b in Items)
                 if (b.Key == key) return b;
             return null;
         }
-        public IEnumerator GetEnumerator() { return _List.GetEnumerator(); }
     }
 
     public class UltraDataBand
