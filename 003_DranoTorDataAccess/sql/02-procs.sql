@@ -285,7 +285,7 @@ END //
 -- Keeps the first read time.
 CREATE OR REPLACE PROCEDURE SP_GetNoteMarkRead(IN NoteID INT, IN DateRead DATETIME)
 BEGIN
-	UPDATE Note n SET n.DateRead = DateRead WHERE n.NoteID = NoteID AND n.DateRead IS NULL;
+	UPDATE Note n SET n.DateRead = DateRead WHERE n.NoteID = NoteID AND n.DateRead IS NULL AND n.IsDraft = 0;
 	SELECT n.*, s.FirstName AS SenderFirstName, s.LastName AS SenderLastName
 	FROM Note n LEFT JOIN `User` s ON s.UserID = n.CreatedBy
 	WHERE n.NoteID = NoteID;

@@ -19,9 +19,9 @@ INSERT INTO StatusType (StatusTypeID, Name, ForeColor, BackColor) VALUES
 	(3, 'Unavailable', 'Black', 'Yellow');
 
 INSERT INTO Status (StatusID, StatusTypeID, Created, CreatedBy, Name, BuiltIn, StatusImageName) VALUES
-	(1, 1, NOW(), -1, 'In', 1, ''),
-	(2, 2, NOW(), -1, 'Out', 1, ''),
-	(3, 3, NOW(), -1, 'Unavailable', 1, '');
+	(1, 1, NOW(), -1, 'In', 1, 'In.gif'),
+	(2, 2, NOW(), -1, 'Out', 1, 'Out.gif'),
+	(3, 3, NOW(), -1, 'Unavailable', 1, 'Unavailable.gif');
 
 INSERT INTO AddressType (Created, CreatedBy, Name, Description, BuiltIn) VALUES
 	(NOW(), -1, 'Work', 'Work address', 1),

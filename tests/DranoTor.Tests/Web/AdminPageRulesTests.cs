@@ -78,7 +78,7 @@ namespace DranoTor.Tests.Web
         }
 
         [Theory]
-        [InlineData("status/Statuses.aspx", "GridViewStatuses")]
+        [InlineData("status/Statuses.aspx", "statusimages/Unavailable.gif")]
         [InlineData("status/StatusEditor.aspx?StatusID=-1", "In.gif")]
         [InlineData("status/StatusColors.aspx", "PanelRowSample")]
         [InlineData("datatypes/StatusComments.aspx", "ButtonNewComment")]

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -79,6 +80,19 @@ namespace DranoTor.Tests.Web
             Assert.Matches("Logged in as</span>\\s*<span[^>]*>admin<", home);
             Assert.Contains("days are left", home);
             Assert.Contains(">System Notifications</a>", home); // the site map menu
+
+            // Every menu link, and every breadcrumb link of a page under a page that needs an id, opens without an error.
+            var links = Regex.Matches(home, "href=\"/([^\"]+\\.aspx)\"").Cast<Match>().Select(m => m.Groups[1].Value).ToList();
+            string address = Send("users/AddressEdit.aspx?AddressID=-1&UserID=1", jar, null, out status, out location);
+            string crumbs = address.Substring(address.IndexOf("SiteMapPath1"));
+            crumbs = crumbs.Substring(0, crumbs.IndexOf("SiteMapPath1_SkipLink\"></a>"));
+            Assert.Contains("href=\"/users/UserEdit.aspx?UserID=1\"", crumbs);
+            links.AddRange(Regex.Matches(crumbs, "href=\"/([^\"#]+)\"").Cast<Match>().Select(m => m.Groups[1].Value));
+            foreach (string link in links)
+            {
+                string page = Send(link, jar, null, out status, out location);
+                Assert.True(status == HttpStatusCode.OK && !page.Contains("TextBoxErrMsg"), link + ": " + status);
+            }
         }
 
         [Fact]

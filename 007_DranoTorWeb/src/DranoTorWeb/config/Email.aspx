@@ -8,7 +8,7 @@
         <table>
             <tr><td><asp:Label ID="LabelSMTPServer" runat="server" Text="SMTP server:" /></td>
                 <td><asp:TextBox ID="TextBoxSMTPServer" runat="server" Columns="40" /></td>
-                <td><asp:Label ID="LabelSMTPServerHelp" runat="server" Text="Host name, or host:port." /></td></tr>
+                <td><asp:Label ID="LabelSMTPServerHelp" runat="server" Text="Host name only: the maintenance service takes the port from its own config (SMTPPort)." /></td></tr>
             <tr><td><asp:Label ID="LabelSMTPUser" runat="server" Text="SMTP user:" /></td>
                 <td><asp:TextBox ID="TextBoxSMTPUser" runat="server" Columns="40" /></td>
                 <td><asp:Label ID="Label1" runat="server" Text="Leave empty if the server needs no login." /></td></tr>
