@@ -112,6 +112,29 @@ namespace DranoTor.Tests.Client
         }
 
         [Fact]
+        public void ADraftShownUnderDraftsAndThenSentArrivesUnread()
+        {
+            DranoTor.Data.User sender = TestDb.NewUser(), reader = TestDb.NewUser();
+            LogIn(sender);
+            using (Svc.Service svc = WebServiceFactory.GetWebService())
+            {
+                svc.SaveNoteAsDraft(new Svc.Note
+                {
+                    NoteID = -1, UserID = sender.UserID, CreatedBy = sender.UserID, Subject = "later", NoteText = "text", Created = DateTime.Now, IsDraft = true
+                });
+                Svc.Note draft = svc.GetDraftNotesForUser(sender.UserID).Single();
+                svc.ReadNote(draft.NoteID); // the note reader shows the draft
+                draft.IsDraft = false;
+                draft.DateSent = DateTime.Now;
+                svc.SendNoteToUsers(draft, new[] { svc.GetUser(reader.UserID) });
+            }
+            LogIn(reader);
+            NotesDataManager notes = NotesDataManager.GetInstance();
+            notes.RefreshDataSync(false);
+            Assert.Equal(new[] { "later" }, notes.UnreadNoteList.Select(n => n.Subject));
+        }
+
+        [Fact]
         public void TimeCardSplitsHoursAtMidnightAndCountsTheCheckedStatuses()
         {
             DateTime day1 = new DateTime(2026, 3, 10);
