@@ -1,6 +1,7 @@
 // Stand-in for the Infragistics controls, written from the desktop client's (006) calls: print documents
 // with a header, footer and page body (on PrintDocument), the grid's print document (draws the grid's
-// visible columns and rows as a text table) and the print preview dialog (on PrintPreviewDialog).
+// visible columns and rows as a text table) and the print preview dialog (on PrintPreviewDialog, printing from its
+// Print button).
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -84,7 +85,15 @@ namespace Infragistics.Win.Printing
             _Page++;
             PagePrintingEventHandler h = PagePrinting;
             if (h != null) h(this, new PagePrintingEventArgs(_Page));
-            Rectangle m = e.MarginBounds;
+            Rectangle m = e.MarginBounds, page = e.PageBounds;
+            if (!PrintController.IsPreview)
+            {
+                // On a printer's page Mono places text in points, whatever the page unit, and all else in the page
+                // unit: the page is drawn in points, so that both meet.
+                e.Graphics.PageUnit = GraphicsUnit.Point;
+                m = InPoints(m);
+                page = InPoints(page);
+            }
             Font font = Control.DefaultFont;
             int top = m.Top, bottom = m.Bottom;
             if (!Header.IsEmpty)
@@ -102,10 +111,16 @@ namespace Infragistics.Win.Printing
             top += PageBody.Margins.Top;
             bottom -= PageBody.Margins.Bottom;
             Rectangle body = new Rectangle(m.Left, top, m.Width, Math.Max(1, bottom - top));
-            PrintPageEventArgs inner = new PrintPageEventArgs(e.Graphics, body, e.PageBounds, e.PageSettings);
+            PrintPageEventArgs inner = new PrintPageEventArgs(e.Graphics, body, page, e.PageSettings);
             PrintBody(inner);
             e.HasMorePages = inner.HasMorePages;
             e.Cancel = inner.Cancel;
+        }
+
+        /// <summary>Hundredths of an inch in points.</summary>
+        private static Rectangle InPoints(Rectangle r)
+        {
+            return Rectangle.Round(new RectangleF(r.X * 0.72f, r.Y * 0.72f, r.Width * 0.72f, r.Height * 0.72f));
         }
 
         /// <summary>Raises PrintPage with the page body as the margin bounds.</summary>
@@ -147,12 +162,34 @@ namespace Infragistics.Win.Printing
 
         public DialogResult ShowDialog(IWin32Window owner)
         {
-            using (PrintPreviewDialog d = new PrintPreviewDialog())
+            // The preview leaves its own print controller on the document: the document's is put back afterwards.
+            PrintController printing = Document.PrintController;
+            try
             {
-                d.Document = Document;
-                d.Width = 800;
-                d.Height = 600;
-                return owner != null ? d.ShowDialog(owner) : d.ShowDialog();
+                using (PrintPreviewDialog d = new PrintPreviewDialog())
+                {
+                    d.Document = Document;
+                    d.Width = 800;
+                    d.Height = 600;
+                    // Mono's preview window only logs a click on its Print button: the document is printed from here,
+                    // on the document's printer.
+                    foreach (Control c in d.Controls)
+                    {
+                        ToolBar bar = c as ToolBar;
+                        if (bar != null)
+                            bar.ButtonClick += (s, e) =>
+                            {
+                                if (e.Button.ToolTipText != "Print") return;
+                                Document.PrintController = printing;
+                                Document.Print();
+                            };
+                    }
+                    return owner != null ? d.ShowDialog(owner) : d.ShowDialog();
+                }
+            }
+            finally
+            {
+                Document.PrintController = printing;
             }
         }
 
