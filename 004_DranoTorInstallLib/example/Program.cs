@@ -30,6 +30,8 @@ static class Program
         }
         InterviewData.CommitToRegistry();
         Console.WriteLine("{0}: interview data committed to HKLM\\{1}\\Install", InterviewData.InstallationMode, DranoTor.Common.Utility.WinRegistry.RootRegPath);
+        // InstallShield's support folder: here the database scripts that the build copies beside the exe.
+        DranoTor.Common.Utility.WinRegistry.SetString("Install", "SupportDir", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "support"));
 
         var controller = new InstallController();
         controller.InstallStepStart += (s, e) => Console.WriteLine("Step start:    " + e.StepDescription);

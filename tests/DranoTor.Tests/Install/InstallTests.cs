@@ -2,8 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using DranoTor.Common.Utility;
 using DranoTor.InstallLib;
+using Microsoft.SqlServer.TransactSql.ScriptDom;
 using Microsoft.Win32;
 using Xunit;
 
@@ -114,6 +116,41 @@ namespace DranoTor.Tests.Install
             Assert.Contains(ex.GetType().FullName + ": " + ex.Message, log);
             Assert.DoesNotContain("Registry and file system permissions... completed.", log);
             Assert.DoesNotContain("Internet Information Services", log);
+        }
+
+        static string Repo(string path)
+        {
+            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(dir.FullName, "DranoTor.sln"))) dir = dir.Parent;
+            return Path.Combine(dir.FullName, path);
+        }
+
+        [Fact]
+        public void TheDatabaseScriptsParseAsTSqlAndDefineEveryProcedureThatDataAccessAndTheInstallerCallWithItsParameters()
+        {
+            var procs = new Dictionary<string, HashSet<string>>();
+            foreach (string file in new[] { "Complete.sql", "BaseData.sql" })
+            {
+                IList<ParseError> errors;
+                TSqlScript script;
+                using (var reader = new StreamReader(Repo("004_DranoTorInstallLib/support/" + file)))
+                    script = (TSqlScript)new TSql160Parser(true).Parse(reader, out errors);
+                Assert.Empty(errors);
+                foreach (var proc in script.Batches.SelectMany(b => b.Statements).OfType<CreateProcedureStatement>())
+                    procs[proc.ProcedureReference.Name.BaseIdentifier.Value] = new HashSet<string>(proc.Parameters.Select(p => p.VariableName.Value.Substring(1)));
+            }
+            // Each call: the procedure name sent, then the parameters added up to the next call.
+            int calls = 0;
+            var sources = Directory.GetFiles(Repo("003_DranoTorDataAccess/src"), "*.cs").Concat(new[] { Repo("004_DranoTorInstallLib/src/SQLServerHelper.cs") });
+            foreach (string call in sources.SelectMany(f => Regex.Split(File.ReadAllText(f), @"(?=(?:GetCommandSP\(|CommandText = )""SP_)").Skip(1)))
+            {
+                string name = Regex.Match(call, @"""(SP_\w+)""").Groups[1].Value;
+                Assert.True(procs.ContainsKey(name), name + " is not in Complete.sql");
+                foreach (Match param in Regex.Matches(call, @"AddCmdParam\w*\(\w+, ""@?(\w+)"""))
+                    Assert.True(procs[name].Contains(param.Groups[1].Value), name + " has no parameter @" + param.Groups[1].Value);
+                calls++;
+            }
+            Assert.True(calls > 100);
         }
     }
 }
