@@ -110,10 +110,11 @@ namespace DranoTor.DataAccess
         }
 
         /// <summary>
-        /// Fetching a note also marks it read, so calling this for a preview changes unread counts.
+        /// Fetching a note also marks it read, so calling this for a preview changes unread counts;
+        /// with MarkRead false the read time is sent as NULL and the note stays as it was.
         /// Returns null when no row comes back.
         /// </summary>
-        public Note ReadNote(int NoteID)
+        public Note ReadNote(int NoteID, bool MarkRead = true)
         {
             Note n = null;
             using (DbCommand cmd = DbHelper.GetCommandSP("SP_GetNoteMarkRead"))
@@ -121,7 +122,7 @@ namespace DranoTor.DataAccess
                 DBHelper.AddCmdParamInt(cmd, "@NoteID", NoteID);
                 // The read time is the local clock of this process, not the database server's
                 // clock.
-                DBHelper.AddCmdParamDateTime(cmd, "@DateRead", DateTime.Now);
+                DBHelper.AddCmdParamDateTime(cmd, "@DateRead", MarkRead ? DateTime.Now : DateTime.MinValue);
                 using (DbDataReader dr = DbHelper.ExecuteReader(cmd))
                 {
                     if (dr.Read())

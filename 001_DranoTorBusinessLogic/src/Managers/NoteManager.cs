@@ -207,6 +207,12 @@ namespace DranoTor.BusinessLogic.Managers
         /// </summary>
         public void DeleteNote(Note note)
         {
+            Note stored = _NoteFact.ReadNote(note.NoteID, false);
+            if (stored != null)
+            {
+                GetAccessControlManager().DemandUserAccessOrRole(stored.UserID, new RoleName[] { RoleName.Administrator });
+            }
+
             note.DeletedDateTime = DateTime.Now;
             Logger.Information("Deleting note id {0}", note.NoteID);
             _NoteFact.Delete(note);
@@ -219,6 +225,13 @@ namespace DranoTor.BusinessLogic.Managers
         public void RestoreNote(int NoteID)
         {
             Logger.Information("Restoring note id {0}", NoteID);
+
+            Note n = _NoteFact.ReadNote(NoteID, false);
+            if (n != null)
+            {
+                GetAccessControlManager().DemandUserAccessOrRole(n.UserID, new RoleName[] { RoleName.Administrator });
+            }
+
             _NoteFact.Restore(NoteID);
         }
 

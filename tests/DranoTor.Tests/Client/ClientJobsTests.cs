@@ -98,10 +98,10 @@ namespace DranoTor.Tests.Client
             Assert.True(notes.GetNewUnreadNotesExist());
 
             // Reading one and deleting another (as the note reader does) leaves one unread, and nothing new.
+            Svc.Note two = notes.UnreadNoteList.Single(n => n.Subject == "two");
             using (Svc.Service svc = WebServiceFactory.GetWebService())
             {
                 svc.ReadNote(notes.UnreadNoteList.Single(n => n.Subject == "one").NoteID);
-                Svc.Note two = notes.UnreadNoteList.Single(n => n.Subject == "two");
                 two.DeletedBy = reader.UserID;
                 two.DeletedDateTime = DateTime.Now;
                 svc.DeleteNote(two);
@@ -109,6 +109,20 @@ namespace DranoTor.Tests.Client
             notes.RefreshDataSync(false);
             Assert.Equal(new[] { "three" }, notes.UnreadNoteList.Select(n => n.Subject));
             Assert.False(notes.GetNewUnreadNotesExist());
+
+            // The sender can neither delete nor restore the reader's notes; restored, the deleted note is unread again.
+            Svc.Note three = notes.UnreadNoteList.Single();
+            LogIn(sender);
+            using (Svc.Service svc = WebServiceFactory.GetWebService())
+            {
+                Assert.ThrowsAny<Exception>(() => svc.DeleteNote(three));
+                Assert.ThrowsAny<Exception>(() => svc.RestoreNote(two.NoteID));
+            }
+            LogIn(reader);
+            using (Svc.Service svc = WebServiceFactory.GetWebService())
+                svc.RestoreNote(two.NoteID);
+            notes.RefreshDataSync(false);
+            Assert.Equal(new[] { "three", "two" }, notes.UnreadNoteList.Select(n => n.Subject).OrderBy(s => s));
         }
 
         [Fact]
