@@ -33,13 +33,20 @@ namespace DranoTor.BusinessLogic.Utility
         /// <returns>Positive if this version is more current, negative if the compared version is more current, 0 if equal.</returns>
         public static int CompareServiceVersion(string CompareVersion)
         {
-            string TmpOriginalVerS = _ServiceVersion.Replace(".", "");
-            CompareVersion = CompareVersion.Replace(".", "");
+            string[] TmpOriginalVerS = _ServiceVersion.Split('.');
+            string[] TmpCompareVerS = CompareVersion.Split('.');
+            int TmpLen = Math.Max(TmpOriginalVerS.Length, TmpCompareVerS.Length);
 
-            int Ver1 = int.Parse(TmpOriginalVerS);
-            int Ver2 = int.Parse(CompareVersion);
+            for (int i = 0; i < TmpLen; i++)
+            {
+                int Ver1 = i < TmpOriginalVerS.Length ? int.Parse(TmpOriginalVerS[i]) : 0;
+                int Ver2 = i < TmpCompareVerS.Length ? int.Parse(TmpCompareVerS[i]) : 0;
 
-            return Ver1.CompareTo(Ver2);
+                if (Ver1 != Ver2)
+                    return Ver1.CompareTo(Ver2);
+            }
+
+            return 0;
         }
     }
 }
