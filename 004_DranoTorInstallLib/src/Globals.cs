@@ -152,7 +152,7 @@ namespace DranoTor.InstallLib
       {
         // Any failure here returns an empty string instead of throwing. That covers an unknown
         // machine, denied access or a null domain value.
-        using (ManagementObject mgmtObj = new ManagementObject("Win32_ComputerSystem.Name='" + ComputerName + "'"))
+        using (ManagementObject mgmtObj = new ManagementObject("\\\\" + ComputerName + "\\root\\cimv2:Win32_ComputerSystem.Name='" + ComputerName + "'"))
         {
           mgmtObj.Get();
           return mgmtObj["domain"].ToString();
