@@ -44,7 +44,8 @@ namespace DranoTor.InstallLib.InstallSteps
 
                 // Make sure this IIS app uses ASP.NET 2.0 mappings
                 InstallLogger.WriteLine("Configuring ASP.NET 2.0 script mappings for virtual dir");
-                IISHelper.RegIISAspNet(InterviewData.IISWebSite.SiteName, InterviewData.IISWebSite.VirtualDirName);
+                IISHelper.RegIISAspNet(InterviewData.IISWebSite.SiteName,
+                    InterviewData.CreateVDir ? InterviewData.IISWebSite.VirtualDirName : string.Empty);
                 IISHelper.RegIISAspNetUser(InterviewData.DomainUser);
 
                 // Do not use the anonymous (IUSR_*) account.  Use our service user account instead.
