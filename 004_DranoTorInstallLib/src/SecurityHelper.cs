@@ -36,7 +36,7 @@ namespace DranoTor.InstallLib
         throw new Exception(string.Format("Failed to grant user {0} appropriate registry access to {1}", UserDomain, RegPath));            
       }
 
-      RegistrySecurity S = new RegistrySecurity();
+      RegistrySecurity S = K.GetAccessControl();
       // With these inheritance flags the rule covers the key and every subkey beneath it.
       RegistryAccessRule A = new RegistryAccessRule(UserDomain, RegistryRights.FullControl,
         InheritanceFlags.ContainerInherit|InheritanceFlags.ObjectInherit,PropagationFlags.None,AccessControlType.Allow);
