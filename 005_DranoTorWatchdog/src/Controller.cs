@@ -36,13 +36,18 @@ namespace DranoTor.Watchdog
 			// Always stop before reentering
 			_ExecTimer.Stop();
 
-			_WorkScheduleManager.Execute();
+			try
+			{
+				_WorkScheduleManager.Execute();
 
-			// Evaluate whether we should trim the working set
-			EvalTrimWorkingSet();
-
-			// All done, restart the timer
-			_ExecTimer.Start();
+				// Evaluate whether we should trim the working set
+				EvalTrimWorkingSet();
+			}
+			finally
+			{
+				// All done, restart the timer
+				_ExecTimer.Start();
+			}
 		}
 
 		private void EvalTrimWorkingSet()
