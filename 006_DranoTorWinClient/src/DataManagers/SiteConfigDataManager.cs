@@ -43,12 +43,15 @@ namespace DranoTor.WinClient.DataManagers
         /// </summary>
         public string GetSiteConfigValue(string Name)
         {
-            if (!_SiteConfigMap.ContainsKey(Name))
+            lock (DataSyncLock)
             {
-                return string.Empty;
-            }
+                if (!_SiteConfigMap.ContainsKey(Name))
+                {
+                    return string.Empty;
+                }
 
-            return _SiteConfigMap[Name];
+                return _SiteConfigMap[Name];
+            }
         }
 
         #endregion Public methods
