@@ -81,9 +81,9 @@ namespace DranoTor.WinClient.DataManagers
         public void RefreshDataAsync(bool UserInitiated)
         {
             FireListRetrieveStartingEvent(UserInitiated);
-            // UserInitiated is passed as the call's user state and read back in the completion
-            // handler.
-            WebService.GetUserStatusesAsync(UserInitiated);
+            // UserInitiated is passed inside a new array as the call's user state, so each
+            // outstanding call has its own state object, and read back in the completion handler.
+            WebService.GetUserStatusesAsync(new object[] { UserInitiated });
         }
 
         #endregion
@@ -92,8 +92,8 @@ namespace DranoTor.WinClient.DataManagers
 
         void _WebService_GetUserStatusesCompleted(object sender, GetUserStatusesCompletedEventArgs e)
         {
-            // The cast relies on RefreshDataAsync always passing a bool as the user state.
-            bool UserInitiated = (bool)e.UserState;
+            // The cast relies on RefreshDataAsync always passing an array holding a bool as the user state.
+            bool UserInitiated = (bool)((object[])e.UserState)[0];
 
             List<UserStatus> list = null;
 
