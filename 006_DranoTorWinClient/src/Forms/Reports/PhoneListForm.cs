@@ -19,6 +19,8 @@ namespace DranoTor.WinClient.Forms.Reports
         List<User> _UserList;
         List<PhoneNum> _PhoneNumList;
 
+        private bool _RefetchPending;
+
         /// <summary>
         /// Layout file in the per-user app data folder. It is written on every close and read back
         /// on the next Load.
@@ -74,11 +76,15 @@ namespace DranoTor.WinClient.Forms.Reports
             ultraStatusBar1.Text = Properties.Resources.ServiceCommProgress;
             ultraStatusBar1.Appearance.Image = Properties.Resources.Download_from_Web_16_n_p;
 
-            // A selection made while a fetch is still running starts no second fetch. The running
-            // fetch has already read _DeptIDFilter, so the grid shows its result.
+            // A selection made while a fetch is still running is queued. When the running fetch
+            // completes, a new fetch reads the current _DeptIDFilter.
             if (!this.backgroundWorkerData.IsBusy)
             {
                 this.backgroundWorkerData.RunWorkerAsync();
+            }
+            else
+            {
+                _RefetchPending = true;
             }
         }
 
@@ -199,6 +205,13 @@ namespace DranoTor.WinClient.Forms.Reports
 
         private void backgroundWorkerData_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            if (_RefetchPending)
+            {
+                _RefetchPending = false;
+                this.backgroundWorkerData.RunWorkerAsync();
+                return;
+            }
+
             this.UseWaitCursor = false;
             this.Cursor = Cursors.Default;
 
