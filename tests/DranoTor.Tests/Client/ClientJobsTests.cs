@@ -166,15 +166,21 @@ namespace DranoTor.Tests.Client
                 ((StateButtonTool)tools.Tools["StatusIn"]).Checked = true;
                 ((StateButtonTool)tools.Tools["StatusOut"]).Checked = false;
                 ((StateButtonTool)tools.Tools["StatusUnavailable"]).Checked = false;
-                ((Infragistics.Win.UltraWinSchedule.UltraCalendarCombo)field("ultraCalendarComboStart")).Value = day1;
+                var start = (Infragistics.Win.UltraWinSchedule.UltraCalendarCombo)field("ultraCalendarComboStart");
+                start.Value = day1;
                 ((Infragistics.Win.UltraWinSchedule.UltraCalendarCombo)field("ultraCalendarComboEnd")).Value = day1.AddDays(1);
                 typeof(TimeCardForm).GetField("_SelectedUserStatus", priv).SetValue(form, new Svc.UserStatus { FullName = "Doe, Jane" });
                 typeof(TimeCardForm).GetField("_UserStatusHistory", priv).SetValue(form, history);
                 typeof(TimeCardForm).GetMethod("DisplayReportData", priv).Invoke(form, null);
 
                 DataTable table = ((DataSet)field("dataSetTimeCard")).Tables[0];
-                Assert.Equal(new[] { day1.ToString("d") + " 2:00", day1.AddDays(1).ToString("d") + " 6:30" },
-                    table.Rows.Cast<DataRow>().Select(r => r["ColumnDate"] + " " + r["ColumnDuration"]));
+                string[] expected = { day1.ToString("d") + " 2:00", day1.AddDays(1).ToString("d") + " 6:30" };
+                Assert.Equal(expected, table.Rows.Cast<DataRow>().Select(r => r["ColumnDate"] + " " + r["ColumnDuration"]));
+
+                // With the start date cleared, the report begins on the day of the earliest change.
+                start.Value = DBNull.Value;
+                typeof(TimeCardForm).GetMethod("DisplayReportData", priv).Invoke(form, null);
+                Assert.Equal(expected, table.Rows.Cast<DataRow>().Select(r => r["ColumnDate"] + " " + r["ColumnDuration"]));
             }
         }
     }

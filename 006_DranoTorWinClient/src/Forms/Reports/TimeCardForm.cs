@@ -168,8 +168,9 @@ namespace DranoTor.WinClient.Forms.Reports
             bool showUnavailable = ((StateButtonTool)ultraToolbarsManager1.Tools["StatusUnavailable"]).Checked;
             bool showOut = ((StateButtonTool)ultraToolbarsManager1.Tools["StatusOut"]).Checked;
 
-            var startDate = (DateTime) ultraCalendarComboStart.Value;
-            var endDate = (DateTime) ultraCalendarComboEnd.Value;
+            // An empty end date runs through now; an empty start date begins at the earliest status change.
+            var endDate = (ultraCalendarComboEnd.Value is DateTime) ? (DateTime) ultraCalendarComboEnd.Value : DateTime.Now;
+            var startDate = (ultraCalendarComboStart.Value is DateTime) ? (DateTime) ultraCalendarComboStart.Value : GetEarliestHistoryDate(endDate);
             var pivotDate = startDate;
 
             TimeCardData td;
@@ -252,6 +253,16 @@ namespace DranoTor.WinClient.Forms.Reports
             }
 
             ultraGrid1.DataBind();
+        }
+
+        private DateTime GetEarliestHistoryDate(DateTime fallback)
+        {
+            DateTime earliest = fallback;
+            foreach (var history in _UserStatusHistory)
+            {
+                if (history.Created < earliest) earliest = history.Created;
+            }
+            return earliest.Date;
         }
 
         private void ExportReport()
