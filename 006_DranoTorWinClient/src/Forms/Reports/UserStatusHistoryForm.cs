@@ -227,7 +227,7 @@ namespace DranoTor.WinClient.Forms.Reports
         #region report handling
         private void GenerateReport()
         {
-            // The background fetch and the print title both dereference _SelectedUserStatus.
+            // The background fetch dereferences _SelectedUserStatus.
             if (_SelectedUserStatus == null)
             {
                 MessageBoxHelper.ShowError("This report cannot be produced until a target user has been selected.");
@@ -377,7 +377,9 @@ namespace DranoTor.WinClient.Forms.Reports
             // The title uses whichever user is selected when printing starts. That may not be the
             // user whose rows were fetched if the combo changed after the report ran.
             PrintHelper.InitUltraDocDefaults(ultraGridPrintDocument1, 
-                string.Format("Status History for {0}", _SelectedUserStatus.FullName));
+                _SelectedUserStatus == null
+                    ? "Status History"
+                    : string.Format("Status History for {0}", _SelectedUserStatus.FullName));
         }
         #endregion
 
