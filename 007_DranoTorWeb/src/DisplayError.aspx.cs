@@ -12,6 +12,8 @@ public partial class DisplayError : System.Web.UI.Page
         try
         {
             Exception ex = Server.GetLastError();
+            if (ex == null)
+                return;
             if (ex.InnerException != null)
                 ex = ex.InnerException;
 
@@ -33,7 +35,8 @@ public partial class DisplayError : System.Web.UI.Page
     private void DisplayException(Exception ex)
     {
         TextBoxErrMsg.Text = ex.Message;
-        TextBoxDetails.Text = ex.ToString();
-        TextBoxDetails.Visible = true;
+        TextBoxDetails.Visible = Request.IsLocal;
+        if (TextBoxDetails.Visible)
+            TextBoxDetails.Text = ex.ToString();
     }
 }
