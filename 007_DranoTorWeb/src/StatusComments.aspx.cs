@@ -70,6 +70,8 @@ public partial class datatypes_StatusComments : System.Web.UI.Page
             Comment comment = _CommentManager.New();
             comment.CommentID = (int)ViewState["EditCommentID"];
             comment.CommentText = TextBoxCommentText.Text.Trim();
+            if (SessionUtil.GetUserIdentity() == null)
+                return;
             comment.CreatedBy = SessionUtil.GetUserIdentity().User.UserID;
             _CommentManager.Save(comment);
             PopulateCommentGrid();
@@ -86,6 +88,8 @@ public partial class datatypes_StatusComments : System.Web.UI.Page
 
         Comment comment = _CommentManager.New();
         comment.CommentID = commentID;
+        if (SessionUtil.GetUserIdentity() == null)
+            return;
         comment.DeletedBy = SessionUtil.GetUserIdentity().User.UserID;
         comment.DeletedDateTime = DateTime.Now;
 
