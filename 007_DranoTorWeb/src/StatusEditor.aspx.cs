@@ -199,11 +199,15 @@ public partial class status_StatusEditor : System.Web.UI.Page
       //Set values for Status fields  
       status.Name = TextBoxStatusName.Text.Trim();
       status.StatusTypeID = int.Parse(DropDownListStatusType.SelectedValue);
-      // With no row selected, the status keeps its existing image name.
+      // With no row selected, the image name kept in view state is used, if there is one.
       if (GridViewStatusImages.SelectedDataKey != null)
       {
         string imgFileName = GridViewStatusImages.SelectedDataKey.Values["FileName"].ToString();
         status.StatusImageName = imgFileName;
+      }
+      else if (!String.IsNullOrEmpty(_CurrentImageFileName))
+      {
+        status.StatusImageName = _CurrentImageFileName;
       }
 
       //Save status
