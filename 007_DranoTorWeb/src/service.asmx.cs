@@ -113,7 +113,7 @@ public class Service : System.Web.Services.WebService
     public List<User> GetUsers(bool IncludeHidden)
     {
         UserManager um = new UserManager(AuthHeaderValue.UserIdentity);
-        return um.GetUsers(false);
+        return um.GetUsers(IncludeHidden);
     }
 
     [WebMethod(Description = "Retrieve a specific user")]
