@@ -77,7 +77,7 @@ namespace DranoTor.Watchdog.ServiceWorkers
                 // Build the mailing message
                 var mailMsg = new MailMessage();
                 // An invalid address makes MailAddress throw. That reaches the general catch, so
-                // the message is marked requeueable and the pass ends.
+                // the message is marked permanently failed and the pass ends.
                 mailMsg.To.Add(new MailAddress(msg.DestEmailAddr));
                 // CC and BCC each take a single address.
                 if (!string.IsNullOrEmpty(msg.DestEmailAddrCC))
@@ -122,19 +122,19 @@ namespace DranoTor.Watchdog.ServiceWorkers
                 // signal for potential requeueing based on error condition
                 msg.ErrorMessage = smtpExc.Message;
 
-                // Any 5xx status code wouldn't be considered a terminal failure
+                // Any 5xx status code but 552 is a terminal failure; a 4xx one isn't
                 // (i.e dest server is down, need to wait for it to be active first)
-                bool reQueueable = (((int) smtpExc.StatusCode >= 500) && (smtpExc.StatusCode != SmtpStatusCode.ExceededStorageAllocation));
+                bool permanentFailure = (((int) smtpExc.StatusCode >= 500) && (smtpExc.StatusCode != SmtpStatusCode.ExceededStorageAllocation));
 
                 // SMTP errors are recorded and not rethrown, so the loop goes on to the next
                 // message.
-                _MailMsgManager.SendAttemptFailure(msg, reQueueable);
+                _MailMsgManager.SendAttemptFailure(msg, permanentFailure);
             }
             catch (Exception exc)
             {
                 msg.ErrorMessage = exc.Message;
                 _MailMsgManager.SendAttemptFailure(msg, true);
-                // Other errors are recorded as requeueable, then rethrown. That ends this pass,
+                // Other errors are recorded as permanent failures, then rethrown. That ends this pass,
                 // and WorkScheduleManager logs an alert for it.
                 throw;
             }
