@@ -36,13 +36,13 @@ public partial class system_DBMaintain : System.Web.UI.Page
     private void Initialize()
     {
         TextBoxPruneStatusHistoryAfterDays.Text = _SiteConfigManager.GetValue
-            (SiteConfigConstants.DBMaintenance.PruneStatusHistoryAfterDays, 90.ToString());
+            (SiteConfigConstants.DBMaintenance.PruneStatusHistoryAfterDays, SiteConfigConstants.SiteConfigDefaults.DBMaintenance_RetainStatusHistoryDays.ToString());
         TextBoxPruneDeletedNotesAfterDays.Text = _SiteConfigManager.GetValue
-            (SiteConfigConstants.DBMaintenance.PruneDeletedNotesAfterDays, 30.ToString());
+            (SiteConfigConstants.DBMaintenance.PruneDeletedNotesAfterDays, SiteConfigConstants.SiteConfigDefaults.DBMaintenance_PruneDeletedNotesAfterDays.ToString());
         TextBoxAutoDeleteOldNotesAfterDays.Text = _SiteConfigManager.GetValue
-            (SiteConfigConstants.DBMaintenance.AutoDeleteOldNotesAfterDays, 0.ToString());
+            (SiteConfigConstants.DBMaintenance.AutoDeleteOldNotesAfterDays, SiteConfigConstants.SiteConfigDefaults.DBMaintenance_AutoDeleteOldNotesAfterDays.ToString());
         CheckBoxAutoDeleteReadOnly.Checked = (_SiteConfigManager.GetValue
-            (SiteConfigConstants.DBMaintenance.AutoDeleteReadNotesOnly, 1)) == 1;
+            (SiteConfigConstants.DBMaintenance.AutoDeleteReadNotesOnly, SiteConfigConstants.SiteConfigDefaults.DBMaintenance_AutoDeleteReadNotesOnly)) == 1;
     }
 
     protected void ButtonCancel_Click(object sender, EventArgs e)

@@ -69,8 +69,8 @@ public class config_Email : System.Web.UI.Page
         TextBoxFromName.Text = _SiteConfigManager.GetValue(SiteConfigConstants.EmailConfig.SMTPFromName, "");
 
         // Defaults: delete after sending on (1), delete after permanent failure off (0).
-        CheckBoxDeleteEmailsUponSend.Checked = (_SiteConfigManager.GetValue(SiteConfigConstants.EmailConfig.DeleteSuccessfullySentEmails, 1) == 1);
-        CheckBoxDeleteFailedPermanent.Checked = (_SiteConfigManager.GetValue(SiteConfigConstants.EmailConfig.DeletePermanentlyFailedEmails, 0) == 1);
+        CheckBoxDeleteEmailsUponSend.Checked = (_SiteConfigManager.GetValue(SiteConfigConstants.EmailConfig.DeleteSuccessfullySentEmails, SiteConfigConstants.SiteConfigDefaults.EmailConfig_DeleteSuccessfullySentEmails) == 1);
+        CheckBoxDeleteFailedPermanent.Checked = (_SiteConfigManager.GetValue(SiteConfigConstants.EmailConfig.DeletePermanentlyFailedEmails, SiteConfigConstants.SiteConfigDefaults.EmailConfig_DeletePermanentlyFailedEmails) == 1);
     }
 
     protected void ButtonSave_Click(object sender, EventArgs e)

@@ -64,9 +64,9 @@ public class config_General : System.Web.UI.Page
     {
         // Defaults when unset: update checks on ("1"), login user selection on ("1") and a 512 KB
         // image limit.
-        DropDownListCheckForUpdates.SelectedValue = _SiteConfigManager.GetValue(SiteConfigConstants.GeneralConfig.AutoCheckForUpdates, 1.ToString());
-        DropDownListAllowLoginUserSelection.SelectedValue = _SiteConfigManager.GetValue(SiteConfigConstants.GeneralConfig.AllowClientLoginUserSelection, 1.ToString());
-        TextBoxMaxUserImgSize.Text = _SiteConfigManager.GetValue(SiteConfigConstants.GeneralConfig.MaxUserImgFileSizeKb, 512.ToString());
+        DropDownListCheckForUpdates.SelectedValue = _SiteConfigManager.GetValue(SiteConfigConstants.GeneralConfig.AutoCheckForUpdates, SiteConfigConstants.SiteConfigDefaults.GeneralConfig_AutoCheckForUpdates.ToString());
+        DropDownListAllowLoginUserSelection.SelectedValue = _SiteConfigManager.GetValue(SiteConfigConstants.GeneralConfig.AllowClientLoginUserSelection, SiteConfigConstants.SiteConfigDefaults.GeneralConfig_AllowClientLoginUserSelection.ToString());
+        TextBoxMaxUserImgSize.Text = _SiteConfigManager.GetValue(SiteConfigConstants.GeneralConfig.MaxUserImgFileSizeKb, SiteConfigConstants.SiteConfigDefaults.GeneralConfig_MaxUserImgFileSizeKb.ToString());
 
         TextBoxDBConnString.Text = WinRegistry.GetString("Database", "ConnString", ""); 
     }

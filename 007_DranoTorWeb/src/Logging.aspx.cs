@@ -49,7 +49,7 @@ public class config_Logging : System.Web.UI.Page
     {
         // Defaults apply when the registry has no value: level "Warn" and 15 days.
         DropDownListMinLogLevel.SelectedValue = WinRegistry.GetString("Logging", "LogLevel", "Warn");
-        TextBoxLogMaxDays.Text = WinRegistry.GetInt("Logging", "MaxDaysOld", 15).ToString();
+        TextBoxLogMaxDays.Text = WinRegistry.GetInt("Logging", "MaxDaysOld", SiteConfigConstants.SiteConfigDefaults.Logging_LogFileMaxDays).ToString();
     }
 
     protected void ButtonSave_Click(object sender, EventArgs e)

@@ -85,7 +85,7 @@ namespace DranoTor.BusinessLogic.Managers
             Logger.Information("Successfully sent message id {0}", msg.EmailMessageID);
 
             bool DeleteSuccessful = this._SiteConfigManager.GetValue<SiteConfigConstants.EmailConfig>(
-                SiteConfigConstants.EmailConfig.DeleteSuccessfullySentEmails, 1) == 1;
+                SiteConfigConstants.EmailConfig.DeleteSuccessfullySentEmails, SiteConfigConstants.SiteConfigDefaults.EmailConfig_DeleteSuccessfullySentEmails) == 1;
 
             if (DeleteSuccessful)
             {
@@ -125,7 +125,7 @@ namespace DranoTor.BusinessLogic.Managers
             msg.LastSendAttempt = DateTime.Now;
 
             int RetryMax = this._SiteConfigManager.GetValue<SiteConfigConstants.EmailConfig>(
-                                   SiteConfigConstants.EmailConfig.MaxRetry, 5);
+                                   SiteConfigConstants.EmailConfig.MaxRetry, SiteConfigConstants.SiteConfigDefaults.EmailConfig_MaxRetry);
 
             if (PermanentFailure || msg.RetryCounter >= RetryMax)
             {
@@ -139,7 +139,7 @@ namespace DranoTor.BusinessLogic.Managers
                 // Determine if FAILED emails should be deleted.
                 bool DeletePermanentFails =
                     this._SiteConfigManager.GetValue<SiteConfigConstants.EmailConfig>(
-                    SiteConfigConstants.EmailConfig.DeletePermanentlyFailedEmails, 0) == 1;
+                    SiteConfigConstants.EmailConfig.DeletePermanentlyFailedEmails, SiteConfigConstants.SiteConfigDefaults.EmailConfig_DeletePermanentlyFailedEmails) == 1;
 
                 if (DeletePermanentFails)
                 {

@@ -87,7 +87,7 @@ namespace DranoTor.BusinessLogic.Managers
 
             int MaxAlertCount =
                 _SiteConfigManager.GetValue(
-                    SiteConfigConstants.AlertConfig.MaxAlertCount, 50 /* default max of 50 for safety */);
+                    SiteConfigConstants.AlertConfig.MaxAlertCount, SiteConfigConstants.SiteConfigDefaults.AlertConfig_MaxAlertCount);
 
             // Max can be 0 or -1 to cover unlimited notifications.
             if (MaxAlertCount > 0)

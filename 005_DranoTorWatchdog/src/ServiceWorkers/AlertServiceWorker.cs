@@ -42,7 +42,7 @@ namespace DranoTor.Watchdog.ServiceWorkers
 			// Only the value 1 enables sending. The default of 0, or any other value, disables it.
 			bool sendEmails = _SiteConfigManager.GetValue(
 									SiteConfigConstants.AlertConfig
-										.EnableDailySummaryEmails, 0) == 1;
+										.EnableDailySummaryEmails, SiteConfigConstants.SiteConfigDefaults.AlertConfig_EnableDailySummaryEmails) == 1;
 
 			// don't send emails, just return
 			if (!sendEmails)

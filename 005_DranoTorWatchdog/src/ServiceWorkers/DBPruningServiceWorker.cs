@@ -44,7 +44,7 @@ namespace DranoTor.Watchdog.ServiceWorkers
         private void PruneUserStatusHistoryRecords()
         {
             // A value of zero or less turns history pruning off. The default is 90 days.
-            int historyDaysMax = _SiteConfigManager.GetValue(DBMaintenance.PruneStatusHistoryAfterDays, 90);
+            int historyDaysMax = _SiteConfigManager.GetValue(DBMaintenance.PruneStatusHistoryAfterDays, SiteConfigDefaults.DBMaintenance_RetainStatusHistoryDays);
 
             if (historyDaysMax > 0)
             {
@@ -68,7 +68,7 @@ namespace DranoTor.Watchdog.ServiceWorkers
         private void PruneDeletedNoteRecords()
         {
             // A value of zero or less turns this off. The default keeps deleted notes for 30 days.
-            int deletedNoteDaysMax = _SiteConfigManager.GetValue(DBMaintenance.PruneDeletedNotesAfterDays, 30);
+            int deletedNoteDaysMax = _SiteConfigManager.GetValue(DBMaintenance.PruneDeletedNotesAfterDays, SiteConfigDefaults.DBMaintenance_PruneDeletedNotesAfterDays);
             if (deletedNoteDaysMax > 0)
             {
                 // Deleted note pruning is enabled, do the work
@@ -93,7 +93,7 @@ namespace DranoTor.Watchdog.ServiceWorkers
         private void AutoDeleteOldNotes()
         {
             // The default of 0 leaves auto-deletion off unless it is configured.
-            int autoDeleteAgeDays = _SiteConfigManager.GetValue(DBMaintenance.AutoDeleteOldNotesAfterDays, 0);
+            int autoDeleteAgeDays = _SiteConfigManager.GetValue(DBMaintenance.AutoDeleteOldNotesAfterDays, SiteConfigDefaults.DBMaintenance_AutoDeleteOldNotesAfterDays);
             // By default, only notes that have been read qualify.
             int autoDeleteNoteDeleteCriteria = _SiteConfigManager.GetValue(DBMaintenance.AutoDeleteReadNotesOnly, (int)NoteAutoDeleteCriterias.NoteHasBeenRead);
 

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Reflection;
+using DranoTor.BusinessLogic;
 using DranoTor.BusinessLogic.Utility;
 using DranoTor.Common.Utility;
 
@@ -29,7 +30,7 @@ namespace DranoTor.Watchdog.ServiceWorkers
         private void DeleteOldLogFiles()
         {
             // A value of zero or less turns log deletion off. The default is 15 days.
-            int maxDaysOld = WinRegistry.GetInt("Logging", "MaxDaysOld", 15);
+            int maxDaysOld = WinRegistry.GetInt("Logging", "MaxDaysOld", SiteConfigConstants.SiteConfigDefaults.Logging_LogFileMaxDays);
             if (maxDaysOld > 0)
                 DeleteLogFilesOlderThan(maxDaysOld);
         }

@@ -60,11 +60,11 @@ namespace DranoTorWeb.system
             InitEmailConfigNote();
 
             // Only a stored 1 turns summaries on; a missing value counts as 0, off.
-            RadioButtonAlertSummaryEmailsOn.Checked = (_SiteConfigManager.GetValue(SiteConfigConstants.AlertConfig.EnableDailySummaryEmails, 0) == 1);
+            RadioButtonAlertSummaryEmailsOn.Checked = (_SiteConfigManager.GetValue(SiteConfigConstants.AlertConfig.EnableDailySummaryEmails, SiteConfigConstants.SiteConfigDefaults.AlertConfig_EnableDailySummaryEmails) == 1);
             RadioButtonAlertSummaryEmailsOff.Checked = !RadioButtonAlertSummaryEmailsOn.Checked;  
             TextBoxAlertSummaryEmailAddress.Text = _SiteConfigManager.GetValue(SiteConfigConstants.AlertConfig.DailySummaryEmailAddress, string.Empty);
             // Default maximum count is 50 when nothing is stored.
-            TextBoxAlertMaxCount.Text = _SiteConfigManager.GetValue(SiteConfigConstants.AlertConfig.MaxAlertCount, 50.ToString());
+            TextBoxAlertMaxCount.Text = _SiteConfigManager.GetValue(SiteConfigConstants.AlertConfig.MaxAlertCount, SiteConfigConstants.SiteConfigDefaults.AlertConfig_MaxAlertCount.ToString());
         }
 
         private void InitEmailConfigNote()
