@@ -50,11 +50,11 @@ namespace DranoTor.WinClient.DataManagers
           // missing or null entry leaves the last list in place.
           if (_Cache.Contains(_CacheName))
           {
-            List<Status> CachedUserList = (List<Status>)_Cache.GetData(_CacheName);
+            List<Status> cachedStatusList = (List<Status>)_Cache.GetData(_CacheName);
             
-            if (CachedUserList != null)
+            if (cachedStatusList != null)
             {
-              _StatusList = new List<Status>(CachedUserList);
+              _StatusList = new List<Status>(cachedStatusList);
             }
           }
 

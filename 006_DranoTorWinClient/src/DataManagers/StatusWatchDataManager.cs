@@ -45,10 +45,10 @@ namespace DranoTor.WinClient.DataManagers
         private StatusWatchDataManager()
         {
             UserStatusDataManager.GetInstance().AsyncListRetrievalStarting +=
-                new AsyncListRetrievalStartingEventHandler(StatusWatchDataManager_AsyncListRetrievalStarting);
+                new AsyncListRetrievalStartingEventHandler(UserStatusDataManager_AsyncListRetrievalStarting);
 
             UserStatusDataManager.GetInstance().AsyncListRetrievalCompleted +=
-                new AsyncListRetrievalCompletedEventHandler(StatusWatchDataManager_AsyncListRetrievalCompleted);
+                new AsyncListRetrievalCompletedEventHandler(UserStatusDataManager_AsyncListRetrievalCompleted);
         }
 
         static StatusWatchDataManager _Singleton;
@@ -69,7 +69,7 @@ namespace DranoTor.WinClient.DataManagers
 
         #region Event Handlers
 
-        private void StatusWatchDataManager_AsyncListRetrievalStarting(object sender, AsyncListRetrievalStartingEventArgs e)
+        private void UserStatusDataManager_AsyncListRetrievalStarting(object sender, AsyncListRetrievalStartingEventArgs e)
         {
             // Grab a copy of the status list UI Data Manager's current status list
             _UserStatusList = UserStatusDataManager.GetInstance().UserStatusList;
@@ -151,11 +151,11 @@ namespace DranoTor.WinClient.DataManagers
 
         /// <summary>
         /// On completion of UserStatusList asynchronous refresh, we check each status record
-        /// againt the existing one we retrieved in StatusWatchDataManager_AsyncListRetrievalStarting, 
+        /// againt the existing one we retrieved in UserStatusDataManager_AsyncListRetrievalStarting, 
         /// for the record in the UI Data Manager. If they differ in a way that triggers user status
         /// watch alerting, we notify the UI that a user has changed status.
         /// </summary>
-        private void StatusWatchDataManager_AsyncListRetrievalCompleted(object sender, AsyncListRetrievalCompletedEventArgs e)
+        private void UserStatusDataManager_AsyncListRetrievalCompleted(object sender, AsyncListRetrievalCompletedEventArgs e)
         {
             // The UserStatusList being used in the current watch list refresh
             if (_UserStatusList == null)

@@ -79,7 +79,7 @@ namespace DranoTor.WinClient.Forms
                 case "Font Size":
                     {
                         (ultraToolbarsManager1.Tools["GridFontSizeSmall"] as StateButtonTool).InitializeChecked(ultraGridStatus.DisplayLayout.Appearance.FontData.SizeInPoints == GRID_FONT_SIZE_SMALL);
-                        (ultraToolbarsManager1.Tools["GridFontSizeMedium"] as StateButtonTool).InitializeChecked(ultraGridStatus.DisplayLayout.Appearance.FontData.SizeInPoints == 0.0f);
+                        (ultraToolbarsManager1.Tools["GridFontSizeMedium"] as StateButtonTool).InitializeChecked(ultraGridStatus.DisplayLayout.Appearance.FontData.SizeInPoints == GRID_FONT_SIZE_MEDIUM);
                         (ultraToolbarsManager1.Tools["GridFontSizeLarger"] as StateButtonTool).InitializeChecked(ultraGridStatus.DisplayLayout.Appearance.FontData.SizeInPoints == GRID_FONT_SIZE_LARGER);
                         (ultraToolbarsManager1.Tools["GridFontSizeLarge"] as StateButtonTool).InitializeChecked(ultraGridStatus.DisplayLayout.Appearance.FontData.SizeInPoints == GRID_FONT_SIZE_LARGE);
                     }
@@ -109,13 +109,13 @@ namespace DranoTor.WinClient.Forms
                 // load throws.
                 this.ultraToolbarsManager1.BeginUpdate();
 
-                PopupMenuTool submenuUser = (PopupMenuTool)this.ultraToolbarsManager1.Tools["Quick Status Change"];
-                PopupMenuTool submenu = (PopupMenuTool)this.ultraToolbarsManager1.Tools["Quick Status Change User"];
+                PopupMenuTool submenuSelf = (PopupMenuTool)this.ultraToolbarsManager1.Tools["Quick Status Change"];
+                PopupMenuTool submenuSelectedUser = (PopupMenuTool)this.ultraToolbarsManager1.Tools["Quick Status Change User"];
                 // Clearing the menus only removes their tool instances. The root tools keyed
                 // "DynStatusMenu:" stay in the manager until the loop below removes them, and Add
                 // would fail on a duplicate key if they were left.
-                submenuUser.Tools.Clear();
-                submenu.Tools.Clear();
+                submenuSelf.Tools.Clear();
+                submenuSelectedUser.Tools.Clear();
 
                 //Clear existing dynamic sub menu items
                 for (int i = ultraToolbarsManager1.Tools.Count; i > 0; i--)
@@ -148,10 +148,10 @@ namespace DranoTor.WinClient.Forms
                     int index = this.ultraToolbarsManager1.Tools.Add(newBtn);
                     this.ultraToolbarsManager1.Tools[index].SharedProps.Tag = status.StatusID;
 
-                    int indexUserMenu = submenuUser.Tools.Add(newBtn);
-                    submenuUser.Tools[indexUserMenu].InstanceProps.Tag = true;
-                    int indexUserListMenu = submenu.Tools.Add(newBtn);
-                    submenu.Tools[indexUserListMenu].InstanceProps.Tag = false;
+                    int indexSelfMenu = submenuSelf.Tools.Add(newBtn);
+                    submenuSelf.Tools[indexSelfMenu].InstanceProps.Tag = true;
+                    int indexSelectedUserMenu = submenuSelectedUser.Tools.Add(newBtn);
+                    submenuSelectedUser.Tools[indexSelectedUserMenu].InstanceProps.Tag = false;
                 }
             }
             finally
@@ -332,11 +332,11 @@ namespace DranoTor.WinClient.Forms
             ValueList uslist = ((ComboBoxTool)this.ultraToolbarsManager1.Tools["ComboBoxToolUser"]).ValueList;
             uslist.ValueListItems.Clear();
 
-			List<UserStatus> us;
+			List<UserStatus> userStatusList;
 			lock (UserStatusDataManager.GetInstance().DataSyncLock)
 			{
-				us = UserStatusDataManager.GetInstance().UserStatusList;
-				foreach (UserStatus usr in us)
+				userStatusList = UserStatusDataManager.GetInstance().UserStatusList;
+				foreach (UserStatus usr in userStatusList)
 				{
 					ValueListItem newItem = new ValueListItem();
 					newItem.DisplayText = usr.FullName;

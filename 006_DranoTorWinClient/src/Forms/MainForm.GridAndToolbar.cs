@@ -127,9 +127,7 @@ namespace DranoTor.WinClient.Forms
 
             // Current follows the binding source position, which SelectGridUserStatusByUserID and
             // row activation move.
-            UserStatus us = (UserStatus)userStatusBindingSource.Current;
-
-            return us;
+            return (UserStatus)userStatusBindingSource.Current;
         }
 
         /// <summary>
@@ -747,7 +745,7 @@ namespace DranoTor.WinClient.Forms
                      * writing, all of our other font sizes are explicitly declared
                      * in the forms (meh)
                      */
-                    SetGridFontSize(0);
+                    SetGridFontSize(GRID_FONT_SIZE_MEDIUM);
                     break;
                 case "GridFontSizeLarger":
                     SetGridFontSize(GRID_FONT_SIZE_LARGER);
@@ -789,15 +787,15 @@ namespace DranoTor.WinClient.Forms
                     // Tags carry the data the click needs.
                     if (e.Tool.Key.Contains("DynStatusMenu:"))
                     {
-                        bool useTool = true;
+                        bool useOwnStatus = true;
 
                         // A bool in the instance Tag tells the current user's own status apart
                         // from the selected row's status; without a Tag, the current user's own
                         // status is used.
                         if (e.Tool.InstanceProps.Tag != null)
-                            useTool = (bool)e.Tool.InstanceProps.Tag;  //the tool and context menu shared intance specifies the user
+                            useOwnStatus = (bool)e.Tool.InstanceProps.Tag;  //the tool and context menu shared intance specifies the user
 
-                        UserStatus us = useTool ? Globals.UserStatus : GetSelectedUserStatus();
+                        UserStatus us = useOwnStatus ? Globals.UserStatus : GetSelectedUserStatus();
 
                         if (us != null)
                         {
@@ -847,7 +845,7 @@ namespace DranoTor.WinClient.Forms
 
             // Each location item's DataValue must be a boxed int, with -1 meaning all locations as
             // used in InitializeRow.
-            _LocationIDFilter = (int)((ValueListItem)tool.SelectedItem).DataValue;
+            _LocationIDFilter = (int)tool.SelectedItem.DataValue;
 
             // The user combo is synced before the grid is filled again, so it matches the new
             // location filter.
@@ -860,7 +858,7 @@ namespace DranoTor.WinClient.Forms
         {
             ComboBoxTool tool = (ComboBoxTool)ultraToolbarsManager1.Tools["ComboBoxToolUser"];
 
-            int UserID = (int)((ValueListItem)tool.SelectedItem).DataValue;
+            int UserID = (int)tool.SelectedItem.DataValue;
 
             UserStatus us = GetSelectedUserStatus();
 

@@ -200,7 +200,7 @@ namespace DranoTor.WinClient.Forms
             ultraPrintPreviewDialog1.Style = ThemeHelper.GetToolbarStyle();
             ultraToolTipManager1.DisplayStyle = ThemeHelper.GetTooltipDisplayStyle();
 
-            /* manually redraw docked windows and toolbars for the mofo 2003 theme */
+            /* manually redraw docked windows and toolbars for the Office 2003 theme */
 
             ultraToolbarsManager1.LockToolbars = !ultraToolbarsManager1.LockToolbars;
             // Toggling LockToolbars twice leaves its value unchanged but forces the toolbars to
@@ -908,8 +908,8 @@ namespace DranoTor.WinClient.Forms
             {
                 // Tab keys are department IDs in text form; a non-numeric key would throw here,
                 // while an empty key leaves the filter unchanged.
-                int element = int.Parse(e.Tab.Key);
-                FilterUserStatusesByDept(element);
+                int deptId = int.Parse(e.Tab.Key);
+                FilterUserStatusesByDept(deptId);
             }
         }
 

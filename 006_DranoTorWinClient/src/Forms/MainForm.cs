@@ -78,7 +78,6 @@ namespace DranoTor.WinClient.Forms {
         private Infragistics.Win.UltraWinToolTip.UltraToolTipInfo _GridTooltip;
         private Infragistics.Win.UltraWinToolTip.UltraToolTipManager ultraToolTipManager1;
         private Infragistics.Win.Misc.UltraDesktopAlert ultraDesktopAlertUserNotify;
-        private UserSelectedStatus be;
 
         /// <summary>
         /// Determines whether or not to ignore saving the form settings on close.

@@ -954,11 +954,11 @@ namespace DranoTor.WinClient.Forms
 			}
 			else if (ultraGridNotes.Rows.Count > 0)
 			{
-				Note badge = (Note)ultraGridNotes.Rows[0].ListObject;
+				Note firstNote = (Note)ultraGridNotes.Rows[0].ListObject;
 
-				if (badge != null)
+				if (firstNote != null)
 				{
-					SelectNoteInGrid(badge);
+					SelectNoteInGrid(firstNote);
 				}
 			}
 			else
@@ -1239,9 +1239,7 @@ namespace DranoTor.WinClient.Forms
 			labelMsgSender.Text = string.Format("{0}, {1}", note.SenderLastName, note.SenderFirstName);
 
 			// Bare LF line breaks become CRLF for the text box.
-			string body = note.NoteText.Replace("\n", "\r\n");
-
-			richTextBox1.Text = body;
+			richTextBox1.Text = note.NoteText.Replace("\n", "\r\n");
 		}
 
 		private void ReplyToSelectedNote()
@@ -1295,8 +1293,7 @@ namespace DranoTor.WinClient.Forms
 		}
 		private Note GetSelectedNote()
 		{
-			Note jung = (Note)noteBindingSource.Current;
-			return jung;
+			return (Note)noteBindingSource.Current;
 		}
 		private string GetOriginalNoteHeader(Note note)
 		{
@@ -1416,15 +1413,15 @@ namespace DranoTor.WinClient.Forms
 				case "ViewInbox":
 					// Setting ActiveItem raises ActiveItemChanged, which reloads the list. Checked
 					// keeps the state button in step with it.
-					ultraExplorerBar1.ActiveItem = ((UltraExplorerBarGroup)ultraExplorerBar1.Groups["Shortcuts"]).Items["Inbox"];
+					ultraExplorerBar1.ActiveItem = ultraExplorerBar1.Groups["Shortcuts"].Items["Inbox"];
 					ultraExplorerBar1.Groups["Shortcuts"].Items["Inbox"].Checked = true;
 					break;
 				case "ViewDeleted":
-					ultraExplorerBar1.ActiveItem = ((UltraExplorerBarGroup)ultraExplorerBar1.Groups["Shortcuts"]).Items["Deleted"];
+					ultraExplorerBar1.ActiveItem = ultraExplorerBar1.Groups["Shortcuts"].Items["Deleted"];
 					ultraExplorerBar1.Groups["Shortcuts"].Items["Deleted"].Checked = true;
 					break;
 				case "ViewDrafts":
-					ultraExplorerBar1.ActiveItem = ((UltraExplorerBarGroup)ultraExplorerBar1.Groups["Shortcuts"]).Items["Drafts"];
+					ultraExplorerBar1.ActiveItem = ultraExplorerBar1.Groups["Shortcuts"].Items["Drafts"];
 					ultraExplorerBar1.Groups["Shortcuts"].Items["Drafts"].Checked = true;
 					break;
 			}

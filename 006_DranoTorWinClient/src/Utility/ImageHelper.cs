@@ -19,8 +19,7 @@ namespace DranoTor.WinClient.Utility
                 // A Bitmap built from a stream needs that stream open for the bitmap's lifetime,
                 // so the stream is not disposed here.
                 MemoryStream stream = new MemoryStream(ImageBytes);
-                Bitmap bitmap = new Bitmap(stream);
-                return bitmap;
+                return new Bitmap(stream);
             }
             catch (Exception)
             {

@@ -16,7 +16,7 @@ namespace DranoTor.WinClient.Forms.Reports
     {
         /// <summary>
         /// -1 means no location filter. DisplayReportData then includes every user, and
-        /// HandleDeptComboSelection falls back to it when the selected item cannot be read.
+        /// HandleLocationComboSelection falls back to it when the selected item cannot be read.
         /// </summary>
         private int _LocationIDFilter = -1;
         /// <summary>
@@ -126,7 +126,7 @@ namespace DranoTor.WinClient.Forms.Reports
             switch (e.Tool.Key)
             {
                 case "LocationCombo":
-                    HandleDeptComboSelection();
+                    HandleLocationComboSelection();
                     break;
             }
         }
@@ -137,7 +137,7 @@ namespace DranoTor.WinClient.Forms.Reports
             ComboBoxTool tool = (ComboBoxTool)ultraToolbarsManager1.Tools["LocationCombo"];
             // Leading and trailing angle brackets are stripped from the item text before it goes
             // into the printed header.
-            string locationText = ((ValueListItem)tool.SelectedItem).DisplayText.Trim(new char[] { '<', '>' });
+            string locationText = tool.SelectedItem.DisplayText.Trim(new char[] { '<', '>' });
 
             Utility.PrintHelper.InitUltraDocDefaults(ultraGridPrintDocument1, 
                 string.Format("Departmental Report ({0})", locationText));
@@ -292,14 +292,14 @@ namespace DranoTor.WinClient.Forms.Reports
             }
         }
 
-        private void HandleDeptComboSelection()
+        private void HandleLocationComboSelection()
         {
             try
             {
                 ComboBoxTool tool = (ComboBoxTool)ultraToolbarsManager1.Tools["LocationCombo"];
                 // A missing selection or a non-integer DataValue throws here. The catch then
                 // resets the filter to all locations.
-                _LocationIDFilter = (int)((ValueListItem)tool.SelectedItem).DataValue;
+                _LocationIDFilter = (int)tool.SelectedItem.DataValue;
             }
             catch (System.Exception)
             {

@@ -350,7 +350,7 @@ namespace DranoTor.WinClient.Forms.Reports
 
                 // DataValue holds the DeptID stored in InitDeptCombo. If nothing is selected or
                 // the cast fails, the report falls back to all departments.
-                this._DeptIDFilter = (int)((Infragistics.Win.ValueListItem)cbTool.SelectedItem).DataValue; 
+                this._DeptIDFilter = (int)cbTool.SelectedItem.DataValue; 
             }
             catch (Exception)
             {

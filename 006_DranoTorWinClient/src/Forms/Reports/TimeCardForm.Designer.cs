@@ -616,7 +616,7 @@ namespace DranoTor.WinClient.Forms.Reports
             this.MinimizeBox = false;
             this.Name = "TimeCardForm";
             this.Text = "Time Card Report";
-            this.Load += new System.EventHandler(this.UserStatusHistoryForm_Load);
+            this.Load += new System.EventHandler(this.TimeCardForm_Load);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.TimeCardForm_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.ultraCalendarComboStart)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ultraCalendarComboEnd)).EndInit();

@@ -40,7 +40,7 @@ namespace DranoTor.WinClient.Forms.Reports
             InitializeComponent();
         }
 
-        private void UserStatusHistoryForm_Load(object sender, EventArgs e)
+        private void TimeCardForm_Load(object sender, EventArgs e)
         {
             InitTheme();
 
@@ -78,8 +78,7 @@ namespace DranoTor.WinClient.Forms.Reports
         private void PopulateUserCombo()
         {
             // Holds the data manager's lock while the shared user list is enumerated.
-            object dataSyncLock = UserStatusDataManager.GetInstance().DataSyncLock;
-            lock (dataSyncLock)
+            lock (UserStatusDataManager.GetInstance().DataSyncLock)
             {
                 List<UserStatus> list = UserStatusDataManager.GetInstance().UserStatusList;
                 ComboBoxTool combo = (ComboBoxTool)ultraToolbarsManager1.Tools["UserCombo"];
@@ -88,10 +87,9 @@ namespace DranoTor.WinClient.Forms.Reports
 
                 foreach (UserStatus us in list)
                 {
-                    var localUs = us;
                     // Only users who pass this access check are offered, so the combo can end up
                     // empty.
-                    bool authorized = ClientAccessControlManager.TestDemandUserAccessOrRole(localUs, RoleName.ReportViewer, RoleName.UserMgt, RoleName.Administrator);
+                    bool authorized = ClientAccessControlManager.TestDemandUserAccessOrRole(us, RoleName.ReportViewer, RoleName.UserMgt, RoleName.Administrator);
 
                     if (authorized)
                     {

@@ -80,8 +80,7 @@ namespace DranoTor.WinClient.Forms.Reports
         {
             // The range defaults to midnight on the first of the current month through now. The
             // end is stretched to the end of the day only when the query is sent.
-            var start = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1, 0, 0, 0);
-            ultraCalendarComboStart.Value = start;
+            ultraCalendarComboStart.Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1, 0, 0, 0);
             ultraCalendarComboEnd.Value = DateTime.Now;
         }
         #endregion
@@ -169,7 +168,7 @@ namespace DranoTor.WinClient.Forms.Reports
                     userCombo.SharedProps.Enabled = true;
                     valueList.SortStyle = ValueListSortStyle.None;
                     userCombo.SelectedIndex = 0;
-                    _SelectedUserStatus = (UserStatus)((ValueListItem)userCombo.SelectedItem).DataValue;
+                    _SelectedUserStatus = (UserStatus)userCombo.SelectedItem.DataValue;
                 }
             }
         }
@@ -186,7 +185,7 @@ namespace DranoTor.WinClient.Forms.Reports
             try
             {
                 var deptCombo = (ComboBoxTool)ultraToolbarsManager1.Tools["DeptCombo"];
-                _DeptIDFilter = (int)((ValueListItem)deptCombo.SelectedItem).DataValue;
+                _DeptIDFilter = (int)deptCombo.SelectedItem.DataValue;
             }
             catch (Exception )
             {
@@ -202,7 +201,7 @@ namespace DranoTor.WinClient.Forms.Reports
 
             if (userCombo.ValueList.ValueListItems.Count > 0)
             {
-                _SelectedUserStatus = (UserStatus)((ValueListItem)userCombo.SelectedItem).DataValue;
+                _SelectedUserStatus = (UserStatus)userCombo.SelectedItem.DataValue;
             }
             else
             {
@@ -290,16 +289,16 @@ namespace DranoTor.WinClient.Forms.Reports
                     {
                         // The toggle is based on the grid's current setting, not on the button's
                         // check state.
-                        var checkState = ultraGrid1.DisplayLayout.Override.AllowRowFiltering;
-                        var layout = ultraGrid1.DisplayLayout.Override;
+                        var filtering = ultraGrid1.DisplayLayout.Override.AllowRowFiltering;
+                        var gridOverride = ultraGrid1.DisplayLayout.Override;
 
                         // toggle on / off
-                        layout.AllowRowFiltering = checkState == DefaultableBoolean.True
+                        gridOverride.AllowRowFiltering = filtering == DefaultableBoolean.True
                                                        ? DefaultableBoolean.False
                                                        : DefaultableBoolean.True;
 
                         // if we turned it off, clear the filters
-                        if (checkState == DefaultableBoolean.True)
+                        if (filtering == DefaultableBoolean.True)
                             ultraGrid1.DisplayLayout.Bands[0].ColumnFilters.ClearAllFilters();
                     }
                     break;
