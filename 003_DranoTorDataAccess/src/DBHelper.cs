@@ -135,8 +135,7 @@ namespace DranoTor.DataAccess
 			// caller must dispose the reader to close it.
 			DbConnection con = OpenConnection();
 			cmd.Connection = con;
-			DbDataReader dr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
-			return dr;
+			return cmd.ExecuteReader(CommandBehavior.CloseConnection);
 		}
 
 		private static string GetProvider()

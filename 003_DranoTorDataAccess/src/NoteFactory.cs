@@ -264,8 +264,7 @@ namespace DranoTor.DataAccess
                 DBHelper.AddCmdParamInt(cmd, "UserID", UserID);
                 DBHelper.AddCmdParamDateTime(cmd, "OlderThan", OlderThan);
 
-                int result = DbHelper.ExecuteNonQuery(cmd);
-                return result;
+                return DbHelper.ExecuteNonQuery(cmd);
             }
         }
     }

@@ -43,13 +43,13 @@ namespace DranoTor.DataAccess
             // for each user, copy the attributes from the user plus from the
             // _StatusFact to the UserStatus object
 
-            foreach (User us in ulist)
+            foreach (User user in ulist)
             {
 
-                if (us.IsEnabled)
+                if (user.IsEnabled)
                 {
                     UserStatus uStatus = New();
-                    BuildUserStatus(us, uStatus);
+                    BuildUserStatus(user, uStatus);
 
                     uslst.Add(uStatus);
                 }

@@ -64,11 +64,11 @@ namespace DranoTor.BusinessLogic.Managers
 
             if (list.Count == 0) return false;
 
-            foreach (Role u in list)
+            foreach (Role userRole in list)
             {
                 foreach (RoleName r in RoleArray)
                 {
-                    if (u.Name == r.ToString())
+                    if (userRole.Name == r.ToString())
                     {
                         return true;
                     }
@@ -86,11 +86,11 @@ namespace DranoTor.BusinessLogic.Managers
 
             if (list.Count == 0) return false;
 
-            foreach (Role u in list)
+            foreach (Role userRole in list)
             {
                 foreach (Role r in RoleList)
                 {
-                    if (u.Name == r.Name)
+                    if (userRole.Name == r.Name)
                     {
                         return true;
                     }

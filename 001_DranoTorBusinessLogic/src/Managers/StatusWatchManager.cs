@@ -35,18 +35,18 @@ namespace DranoTor.BusinessLogic.Managers
 
         public void SaveStatusWatchList(int UserID, List<StatusWatch> list)
         {
-            List<StatusWatch> list1 = GetByObserverID(UserID);
+            List<StatusWatch> storedWatches = GetByObserverID(UserID);
 
             bool Found;
 
             // delete the ones we don't need anymore...
-            foreach (StatusWatch wa1 in list1)
+            foreach (StatusWatch stored in storedWatches)
             {
                 Found = false;
 
-                foreach (StatusWatch wa2 in list)
+                foreach (StatusWatch wanted in list)
                 {
-                    if ((wa1.ObserverUserID == wa2.ObserverUserID) && (wa1.SubjectUserID == wa2.SubjectUserID))
+                    if ((stored.ObserverUserID == wanted.ObserverUserID) && (stored.SubjectUserID == wanted.SubjectUserID))
                     {
                         Found = true; // prevent deletion...
 
@@ -56,7 +56,7 @@ namespace DranoTor.BusinessLogic.Managers
 
                 if (!Found)
                 {
-                    Delete(wa1);
+                    Delete(stored);
                 }
             }
 
