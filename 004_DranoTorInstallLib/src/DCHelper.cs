@@ -100,7 +100,7 @@ namespace DranoTor.InstallLib
             {
                 // A null ComputerName runs the lookup locally. The site name is passed as an empty
                 // string.
-                int fldErr = DCHelper.DsGetDcName(ComputerName, DomainName, 0, "", Convert.ToUInt32(flags), out ptrDci);
+                int fldErr = DCHelper.DsGetDcName(ComputerName, DomainName, 0, "", flags, out ptrDci);
                 
                 if (fldErr == STATUS_SUCCESS)
                 {

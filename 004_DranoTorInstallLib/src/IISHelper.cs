@@ -163,12 +163,11 @@ namespace DranoTor.InstallLib
             try
             {
                 
-                using (DirectoryEntry newDir = new DirectoryEntry("IIS://localhost/w3svc/" + websiteID))
+                using (DirectoryEntry siteEntry = new DirectoryEntry("IIS://localhost/w3svc/" + websiteID))
                 {
                     // The caller owns the returned entry and must dispose it. Disposing the parent
                     // site entry does not invalidate this child.
-                    DirectoryEntry rootDir = newDir.Children.Find("Root", "IIsWebVirtualDir");
-                    return rootDir;
+                    return siteEntry.Children.Find("Root", "IIsWebVirtualDir");
                 }
             }
             catch (Exception ex)

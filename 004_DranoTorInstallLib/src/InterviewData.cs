@@ -5,7 +5,7 @@ using DranoTor.Common.Utility;
 namespace DranoTor.InstallLib
 {
     /// <summary>
-    /// Represents all installer gathered data - the same as InstallSheild's
+    /// Represents all installer gathered data - the same as InstallShield's
     /// interview dialogs
     /// </summary>
     public static class InterviewData

@@ -147,7 +147,7 @@ namespace DranoTor.InstallLib.InstallSteps
 
     private static void InitDranoTorSMTPSettings()
     {
-      //Key 1 - SMPT server
+      //Key 1 - SMTP server
       if ((!string.IsNullOrEmpty(InterviewData.OSSMTPServer))&&(!string.IsNullOrEmpty(InterviewData.OSSMTPFromAddress)))
       {
         InstallLogger.WriteLine("Storing SMTP server address: {0}", InterviewData.OSSMTPServer);

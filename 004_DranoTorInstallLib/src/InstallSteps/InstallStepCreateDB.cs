@@ -102,12 +102,12 @@ namespace DranoTor.InstallLib.InstallSteps
                 // If DranoTorDB has an empty string it means either this is a fresh 
                 // install or this is an existing install and our regkeys can't be read.
                 // If this happens we will assume we are installing fresh on this machine.
-                string A_DranoTorDB = (string.IsNullOrEmpty(InterviewData.ExistingOSDatabase)) ? "DranoTor" :
+                string databaseName = (string.IsNullOrEmpty(InterviewData.ExistingOSDatabase)) ? "DranoTor" :
                     InterviewData.ExistingOSDatabase;
 
                 InstallLogger.WriteLine("Removing the DranoTor database and login");
                 SQLServerHelper.DropDranoTorDatabase(InterviewData.DBMasterConnString, 
-                    InterviewData.DomainUser, A_DranoTorDB);
+                    InterviewData.DomainUser, databaseName);
             }
             finally
             {

@@ -14,7 +14,7 @@ namespace DranoTor.Watchdog.ServiceWorkers
     {
         private readonly SiteConfigManager _SiteConfigManager = new SiteConfigManager(Globals.UserIdentity);
         private readonly UserManager _UserManager = new UserManager(Globals.UserIdentity);
-        private readonly UserStatusHistoryManager _UserHistoryStatusManger = new UserStatusHistoryManager(Globals.UserIdentity);
+        private readonly UserStatusHistoryManager _UserStatusHistoryManager = new UserStatusHistoryManager(Globals.UserIdentity);
         private bool _ShuttingDown;
 
         /// <summary>
@@ -58,7 +58,7 @@ namespace DranoTor.Watchdog.ServiceWorkers
                         break;
 
                     // Pruning is done one user at a time, so a stop takes effect between users.
-                    int numPruned = _UserHistoryStatusManger.DeleteOldUserStatusHistory(user.UserID, historyDaysMax);
+                    int numPruned = _UserStatusHistoryManager.DeleteOldUserStatusHistory(user.UserID, historyDaysMax);
                     if (numPruned > 0)
                         Logger.Information("DBPruningServiceWorker: Deleted {0} user status history records for user id {1}", numPruned, user.UserID);
                 }
@@ -81,8 +81,7 @@ namespace DranoTor.Watchdog.ServiceWorkers
                         break;
                     // Note managers run under each user's own identity, not the service identity
                     // used by the other managers.
-                    var userIdentity = new UserIdentity(user);
-                    var mgr = new NoteManager(userIdentity);
+                    var mgr = new NoteManager(new UserIdentity(user));
                     int numPruned = mgr.PruneDeletedUserNotes(user.UserID, deletedNoteDaysMax);
                     if (numPruned > 0)
                         Logger.Information("DBPruningServiceWorker: Pruned {0} notes belonging to user id {1}", numPruned, user.UserID);
@@ -111,8 +110,7 @@ namespace DranoTor.Watchdog.ServiceWorkers
                     if (_ShuttingDown)
                         break;
 
-                    var userIdentity = new UserIdentity(user);
-                    var mgr = new NoteManager(userIdentity);
+                    var mgr = new NoteManager(new UserIdentity(user));
                     var notes = mgr.GetNotesForUser(user.UserID);
                     foreach (var note in notes)
                     {

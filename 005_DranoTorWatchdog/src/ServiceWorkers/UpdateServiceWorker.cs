@@ -49,23 +49,23 @@ namespace DranoTor.Watchdog.ServiceWorkers
 						"UpdateServiceWorker: Checking for newer DranoTor version (service timeout = {0})",
 						updateService.Timeout);
 
-					string versStr, relDateStr, url;
+					string currentVersion, releaseNotesUrl, downloadUrl;
 					bool isNewer =
 						updateService.NewerVersionAvailable(
-							VersionHelper.ServiceVersion, out versStr, out relDateStr, out url);
+							VersionHelper.ServiceVersion, out currentVersion, out releaseNotesUrl, out downloadUrl);
 
 					if (isNewer)
 					{
 						Logger.Information(
 							"UpdateServiceWorker: DranoTor software update available (running = {0}, current = {1})",
-							VersionHelper.ServiceVersion, versStr);
+							VersionHelper.ServiceVersion, currentVersion);
 
 						// Save the new system notification
 						SystemNotification sysNot = _SystemNotManager.New();
 						sysNot.ShortDescrip = "DranoTor software update available";
 						sysNot.LongDescrip = string.Format(
-							"A newer version of DranoTor (version {0} is currently available for download.", versStr);
-						sysNot.URL = url;
+							"A newer version of DranoTor (version {0} is currently available for download.", currentVersion);
+						sysNot.URL = downloadUrl;
 						// Every check uses the same IdentString, so SaveNonDuplicating can match a
 						// repeated notice.
 						sysNot.IdentString = "DranoTorUpdateCheck";
