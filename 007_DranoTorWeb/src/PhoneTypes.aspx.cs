@@ -50,7 +50,7 @@ public partial class data_PhoneTypes : System.Web.UI.Page
         return typeName;
     }
 
-    private string GetSelectedType()
+    private string GetSelectedTypeName()
     {
         System.Web.UI.WebControls.GridViewRow row = GridViewTypes.SelectedRow;
         return RowToPhoneTypeName(row.RowIndex);
@@ -58,7 +58,7 @@ public partial class data_PhoneTypes : System.Web.UI.Page
 
     protected void GridViewTypes_SelectedIndexChanged(object sender, EventArgs e)
     {
-        PhoneType type = _TypeManager.GetByName(GetSelectedType());
+        PhoneType type = _TypeManager.GetByName(GetSelectedTypeName());
         // If the user attempts to edit a built-in, complain and return, else edit code:
         if (type.BuiltIn)
         {
@@ -139,12 +139,12 @@ public partial class data_PhoneTypes : System.Web.UI.Page
 
     protected void CustomValidatorNonDuplicate_ServerValidate(object source, ServerValidateEventArgs args)
     {
-        int EditUserID = (int)ViewState["EditTypeID"];
+        int editTypeID = (int)ViewState["EditTypeID"];
 
         if (TextBoxName.Text.Trim().Length > 0)
         {
             PhoneType type = _TypeManager.GetByName(TextBoxName.Text.Trim());
-            if (null != type && type.PhoneTypeID != EditUserID)
+            if (null != type && type.PhoneTypeID != editTypeID)
                 args.IsValid = false;
         }
     }

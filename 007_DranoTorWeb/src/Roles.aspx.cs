@@ -38,16 +38,14 @@ public partial class roles_Roles : System.Web.UI.Page
     /// <summary>
     /// Returns selected role
     /// </summary>
-    private string GetSelectedRole()
+    private string GetSelectedRoleName()
     {
-        GridViewRow r = GridViewRoles.SelectedRow;
-        string roleName = ((IDictionary)(GridViewRoles.SelectedDataKey.Values))["Name"].ToString();
-        return roleName;
+        return GridViewRoles.SelectedDataKey.Values["Name"].ToString();
     }
     
     protected void GridViewRoles_SelectedIndexChanged(object sender, EventArgs e)
     {
-        InitMembershipLists(GetSelectedRole());
+        InitMembershipLists(GetSelectedRoleName());
     }
 
     private ListItem GetUserListItem(DranoTor.Data.User user)
@@ -87,10 +85,10 @@ public partial class roles_Roles : System.Web.UI.Page
         foreach (ListItem item in Membership1.LBNonMembers.Items)
         {
             if (item.Selected)
-                AddRoleMember(GetSelectedRole(), item.Value);
+                AddRoleMember(GetSelectedRoleName(), item.Value);
         }
 
-        InitMembershipLists(GetSelectedRole());
+        InitMembershipLists(GetSelectedRoleName());
     }
 
     protected void MemberRemoved_Event(object sender, EventArgs e)
@@ -98,10 +96,10 @@ public partial class roles_Roles : System.Web.UI.Page
         foreach (ListItem item in Membership1.LBMembers.Items)
         {
             if (item.Selected)
-                DeleteRoleMember(GetSelectedRole(), item.Value);
+                DeleteRoleMember(GetSelectedRoleName(), item.Value);
         }
 
-        InitMembershipLists(GetSelectedRole());
+        InitMembershipLists(GetSelectedRoleName());
     }
 
     private void AddRoleMember(string RoleName, string UserName)

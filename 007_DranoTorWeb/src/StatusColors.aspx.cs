@@ -77,7 +77,7 @@ public partial class status_StatusColors : System.Web.UI.Page
     {
         // The "StatusTypeID" key has to be listed in the grid's DataKeyNames, or this lookup finds
         // nothing.
-        int StatusTypeID = (int)((IDictionary)GridViewStatusColors.SelectedDataKey.Values)["StatusTypeID"];
+        int StatusTypeID = (int)GridViewStatusColors.SelectedDataKey.Values["StatusTypeID"];
         StatusType st = _StatusTypeManager.GetStatusType(StatusTypeID);
         return st;
     }

@@ -280,34 +280,34 @@ public class UserEdit : System.Web.UI.Page
     /// </summary>
     private void EnforceImageDimensions(string FileName)
     {
-        System.Drawing.Image tmp = null;
+        System.Drawing.Image image = null;
 
         try
         {
             // The file is opened only to read its size. It is released in finally so the file on
             // disk is not left locked.
-            tmp = System.Drawing.Image.FromFile(Server.MapPath(Path.Combine(_BaseImgDir, FileName)));
+            image = System.Drawing.Image.FromFile(Server.MapPath(Path.Combine(_BaseImgDir, FileName)));
 
             float scale = 1.0F;
             // check against max dimensions for img
-            if (tmp.Height > 140 || tmp.Width > 140)
+            if (image.Height > 140 || image.Width > 140)
             {
                 // The longer side decides the scale, so both sides end up at 140 or less. A square
                 // image takes the width branch, which gives the same result.
-                if (tmp.Height > tmp.Width)
+                if (image.Height > image.Width)
                 {
                     // scale down based on height
-                    scale = 140F / tmp.Height;
+                    scale = 140F / image.Height;
                 }
                 else
                 {
-                    scale = 140F / tmp.Width;
+                    scale = 140F / image.Width;
                 }
             }
 
             // The cast to int truncates. For example, 0.466 x 300 = 139.8 becomes 139.
-            ImageUser.Width = (int)(tmp.Width * scale);
-            ImageUser.Height = (int)(tmp.Height * scale);
+            ImageUser.Width = (int)(image.Width * scale);
+            ImageUser.Height = (int)(image.Height * scale);
         }
         catch (Exception)
         {
@@ -315,10 +315,10 @@ public class UserEdit : System.Web.UI.Page
         }
         finally
         {
-            // FromFile may throw before tmp is assigned, so Dispose is guarded.
-            if(tmp != null)
+            // FromFile may throw before image is assigned, so Dispose is guarded.
+            if(image != null)
             {
-                tmp.Dispose();
+                image.Dispose();
             }
         }
     }
@@ -444,8 +444,8 @@ public class UserEdit : System.Web.UI.Page
     /// <summary>
     /// PopulateReportsToDropList
     /// </summary>
-    /// <param name="liUser"></param>
-    private void PopulateReportsToDropList(DranoTor.Data.User liUser)
+    /// <param name="editedUser"></param>
+    private void PopulateReportsToDropList(DranoTor.Data.User editedUser)
     {
         // "<None>" (-1) is the choice for "reports to nobody". All values are user ids, because
         // Save parses them with int.Parse.
@@ -460,7 +460,7 @@ public class UserEdit : System.Web.UI.Page
         {
             System.Web.UI.WebControls.ListItem li = new System.Web.UI.WebControls.ListItem();
             
-            if (user.UserID == liUser.ReportsTo)
+            if (user.UserID == editedUser.ReportsTo)
             {
                 li.Selected = true;
             }

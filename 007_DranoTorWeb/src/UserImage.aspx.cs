@@ -59,21 +59,21 @@ public partial class users_UserImage : System.Web.UI.Page
         try
         {
             imgOriginal = System.Drawing.Image.FromFile(Server.MapPath(Path.Combine(_BaseImgDir, FileName)));
-            float Resize = 1;
+            float scale = 1;
             if (imgOriginal.Height > 350 || imgOriginal.Width > 350)
             {
                 // Check image aspect ratio
                 if (imgOriginal.Height > imgOriginal.Width)
                 {
-                    Resize = 350f / imgOriginal.Height;
+                    scale = 350f / imgOriginal.Height;
                 }
                 else
                 {
-                    Resize = 350f / imgOriginal.Width;
+                    scale = 350f / imgOriginal.Width;
                 }
             }
-            ImageUser.Width = Unit.Pixel((int)(imgOriginal.Width * Resize));
-            ImageUser.Height = Unit.Pixel((int)(imgOriginal.Height * Resize));
+            ImageUser.Width = Unit.Pixel((int)(imgOriginal.Width * scale));
+            ImageUser.Height = Unit.Pixel((int)(imgOriginal.Height * scale));
         }
         catch (Exception ex)
         {

@@ -81,11 +81,11 @@ public partial class UserLogin : System.Web.UI.Page
 
             FormsAuthentication.RedirectFromLoginPage(TextBoxUserName.Text.Trim(), false);
         }
-        catch (System.Security.SecurityException sqx)
+        catch (System.Security.SecurityException se)
         {
-            Logger.Warning("Security exception occurred during user login: {0}", sqx.Message);
+            Logger.Warning("Security exception occurred during user login: {0}", se.Message);
             PanelAuthFailed.Visible = true;
-            LabelLoginFailed.Text = sqx.Message;
+            LabelLoginFailed.Text = se.Message;
         }
         catch (Exception ex)
         {

@@ -108,21 +108,21 @@ namespace DranoTorWeb.security
             {
                 // A fresh object filled from the form is saved rather than the one loaded earlier,
                 // so every stored field comes from the form or the session user.
-                DranoTor.Data.Location parentLoc = _LocationManager.NewLocation();
+                DranoTor.Data.Location location = _LocationManager.NewLocation();
 
                 //Populate the location properties with form data
-                parentLoc.LocationID = _LocationID;
-                parentLoc.CreatedBy = SessionUtil.GetUserIdentity().User.UserID;
-                parentLoc.Description = TextBoxDescription.Text.Trim();
-                parentLoc.ContactInfo = TextBoxContactInfo.Text.Trim();
-                parentLoc.Name = TextBoxLocationName.Text.Trim(); 
+                location.LocationID = _LocationID;
+                location.CreatedBy = SessionUtil.GetUserIdentity().User.UserID;
+                location.Description = TextBoxDescription.Text.Trim();
+                location.ContactInfo = TextBoxContactInfo.Text.Trim();
+                location.Name = TextBoxLocationName.Text.Trim(); 
 
                 // After saving, a new location is expected to carry its assigned ID, which the
                 // redirect below uses.
-                _LocationManager.SaveLocation(parentLoc); 
+                _LocationManager.SaveLocation(location); 
 
                 //Redirect back to Location Edit (to make sure the latest settings are loaded, in case someone hits 'save' again)
-                Response.Redirect("LocationEdit.aspx?LocationID=" + parentLoc.LocationID.ToString());
+                Response.Redirect("LocationEdit.aspx?LocationID=" + location.LocationID.ToString());
             }
         }
 
