@@ -207,11 +207,7 @@ namespace DranoTor.BusinessLogic.Managers
         /// </summary>
         public void DeleteNote(Note note)
         {
-            Note stored = _NoteFact.ReadNote(note.NoteID, false);
-            if (stored != null)
-            {
-                GetAccessControlManager().DemandUserAccessOrRole(stored.UserID, new RoleName[] { RoleName.Administrator });
-            }
+            DemandNoteOwnerAccess(note.NoteID);
 
             note.DeletedDateTime = DateTime.Now;
             Logger.Information("Deleting note id {0}", note.NoteID);
@@ -226,13 +222,22 @@ namespace DranoTor.BusinessLogic.Managers
         {
             Logger.Information("Restoring note id {0}", NoteID);
 
+            DemandNoteOwnerAccess(NoteID);
+
+            _NoteFact.Restore(NoteID);
+        }
+
+        /// <summary>
+        /// Deleting or restoring a note takes the same access as reading it (ReadNote). The owner
+        /// is looked up without marking the note read.
+        /// </summary>
+        private void DemandNoteOwnerAccess(int NoteID)
+        {
             Note n = _NoteFact.ReadNote(NoteID, false);
             if (n != null)
             {
                 GetAccessControlManager().DemandUserAccessOrRole(n.UserID, new RoleName[] { RoleName.Administrator });
             }
-
-            _NoteFact.Restore(NoteID);
         }
 
         public int PruneDeletedUserNotes(int UserID, int PruneAfterDays)
