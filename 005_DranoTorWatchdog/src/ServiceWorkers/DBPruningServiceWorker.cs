@@ -123,11 +123,10 @@ namespace DranoTor.Watchdog.ServiceWorkers
                             continue;
 
                         // Note has been read or deletion is eligibile for all notes regardless if they have been read, process.
-                        if (note.DateRead < autoDeleteDate) // note is older than configured max age
+                        if ((note.DateRead == DateTime.MinValue ? note.DateSent : note.DateRead) < autoDeleteDate) // note is older than configured max age
                         {
-                            // Age is measured from DateRead. When unread notes are allowed, their
-                            // DateRead of MinValue is always before the cutoff, so they are
-                            // deleted whatever their age.
+                            // Age is measured from DateRead, or from DateSent for a note that
+                            // hasn't been read.
                             Logger.Information("DBPruningServiceWorker: DB pruning service worker is auto-deleting note id {0} (DateRead = {1})",
                                 note.NoteID, note.DateRead);
                             mgr.DeleteNote(note);

@@ -43,10 +43,12 @@ namespace DranoTor.Tests.Watchdog
         }
 
         [Fact]
-        public void PruningRemovesOldHistoryAndOldDeletedNotesAndKeepsNewerOnes()
+        public void PruningRemovesOldHistoryOldDeletedNotesAndOldUnreadNotesAndKeepsNewerOnes()
         {
             string history = WatchdogDb.SetConfig("PruneStatusHistoryAfterDays", "90");
             string notes = WatchdogDb.SetConfig("PruneDeletedNotesAfterDays", "30");
+            string autoDelete = WatchdogDb.SetConfig("AutoDeleteOldNotesAfterDays", "30");
+            string readOnly = WatchdogDb.SetConfig("AutoDeleteReadNotesOnly", "0");
             string name = "wdprune" + Guid.NewGuid().ToString("N").Substring(0, 8);
             int user = Convert.ToInt32(WatchdogDb.Scalar("INSERT INTO `User` (UserName, FirstName, LastName, IsHidden, Created) VALUES (@n, 'Prune', 'Test', 1, NOW()); SELECT LAST_INSERT_ID()", "@n", name));
             try
@@ -55,18 +57,25 @@ namespace DranoTor.Tests.Watchdog
                     WatchdogDb.Scalar("INSERT INTO UserStatusHistory (UserID, StatusID, Created) VALUES (@u, 1, NOW() - INTERVAL @d DAY)", "@u", user, "@d", days);
                 foreach (int days in new[] { 40, 5 })
                     WatchdogDb.Scalar("INSERT INTO Note (UserID, Created, Subject, DeletedBy, DeletedDateTime) VALUES (@u, NOW() - INTERVAL 60 DAY, 'n', @u, NOW() - INTERVAL @d DAY)", "@u", user, "@d", days);
+                // Unread notes, sent 40 and 5 days ago: auto-deletion goes by the day each was sent.
+                foreach (int days in new[] { 40, 5 })
+                    WatchdogDb.Scalar("INSERT INTO Note (UserID, Created, Subject, SentDateTime) VALUES (@u, NOW() - INTERVAL @d DAY, 'live', NOW() - INTERVAL @d DAY)", "@u", user, "@d", days);
 
                 new DBPruningServiceWorker().Execute();
 
                 Assert.Equal(1, WatchdogDb.Count("SELECT COUNT(*) FROM UserStatusHistory WHERE UserID = @u AND Created > NOW() - INTERVAL 11 DAY", "@u", user));
                 Assert.Equal(1, WatchdogDb.Count("SELECT COUNT(*) FROM UserStatusHistory WHERE UserID = @u", "@u", user));
-                Assert.Equal(1, WatchdogDb.Count("SELECT COUNT(*) FROM Note WHERE UserID = @u AND DeletedDateTime > NOW() - INTERVAL 6 DAY", "@u", user));
-                Assert.Equal(1, WatchdogDb.Count("SELECT COUNT(*) FROM Note WHERE UserID = @u", "@u", user));
+                Assert.Equal(1, WatchdogDb.Count("SELECT COUNT(*) FROM Note WHERE UserID = @u AND Subject = 'n' AND DeletedDateTime > NOW() - INTERVAL 6 DAY", "@u", user));
+                Assert.Equal(1, WatchdogDb.Count("SELECT COUNT(*) FROM Note WHERE UserID = @u AND Subject = 'n'", "@u", user));
+                Assert.Equal(1, WatchdogDb.Count("SELECT COUNT(*) FROM Note WHERE UserID = @u AND DeletedDateTime IS NULL AND SentDateTime > NOW() - INTERVAL 6 DAY", "@u", user));
+                Assert.Equal(1, WatchdogDb.Count("SELECT COUNT(*) FROM Note WHERE UserID = @u AND DeletedDateTime IS NULL", "@u", user));
             }
             finally
             {
                 WatchdogDb.SetConfig("PruneStatusHistoryAfterDays", history);
                 WatchdogDb.SetConfig("PruneDeletedNotesAfterDays", notes);
+                WatchdogDb.SetConfig("AutoDeleteOldNotesAfterDays", autoDelete);
+                WatchdogDb.SetConfig("AutoDeleteReadNotesOnly", readOnly);
                 WatchdogDb.Scalar("DELETE FROM UserStatusHistory WHERE UserID = @u", "@u", user);
                 WatchdogDb.Scalar("DELETE FROM Note WHERE UserID = @u", "@u", user);
                 WatchdogDb.Scalar("DELETE FROM `User` WHERE UserID = @u", "@u", user);
